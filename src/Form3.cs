@@ -247,7 +247,7 @@ namespace RBAC_Manager
 
                 foreach (ListViewItem resultsItem in form14.resultListView.SelectedItems)
                 {
-                    groupNameTextBox.Text = resultsItem.ToString().Substring(15, resultsItem.ToString().Length - 16);
+                    groupNameTextBox.Text = resultsItem.Text;
                 }
 
                 if (delegatingCheckBox1.Checked == false)

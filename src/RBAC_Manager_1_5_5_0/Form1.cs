@@ -496,6 +496,7 @@ namespace RBAC_Manager
         {
             checkAppConfig();
             checkConnectionSettings();
+            populateCmdletFilters();
 
             buttonManagementRole.Checked = true;
             showRoles("none", "none");
@@ -2200,7 +2201,7 @@ namespace RBAC_Manager
                 roles = "";
                 foreach (ListViewItem role in form7.managementRoleListView.CheckedItems)
                 {
-                    roles = roles + psEscape(role.ToString().Substring(15, role.ToString().Length - 16));
+                    roles = roles + psEscape(role.Text);
                     roles = roles + "\", \"";
                 }
                 roles = roles.Substring(0, roles.Length - 3);
