@@ -1171,7 +1171,7 @@ namespace RBAC_Manager
                             {
                                 string removeMemberCommand = "Remove-RoleGroupMember -Identity \"" + psEscape(selectedRole) + "\" -Member \"" + psEscape(selectedRoleEntryParameter) + "\" -BypassSecurityGroupManagerCheck -Confirm:$false";
                                 resultOfRemoteCmdlet(removeMemberCommand);
-                                showGroupMembers();
+                                BeginInvoke(new MethodInvoker(showGroupMembers));
                                 if (e.NewValue == 0)
                                 {
                                     e.NewValue = CheckState.Checked;
@@ -1355,12 +1355,25 @@ namespace RBAC_Manager
             }
         }
 
+        //Opens a file or web page the way the system's shell does; under Mono through xdg-open, as Mono's own shell execute does not reach it on every machine
+        private static void shellOpen(string path)
+        {
+            if (Type.GetType("Mono.Runtime") != null)
+            {
+                Process.Start("xdg-open", "\"" + path + "\"");
+            }
+            else
+            {
+                Process.Start(path);
+            }
+        }
+
         //Show Log file which can be modified in Config file
         private void showRBACEditorLogToolStripMenuItem_Click(object sender, EventArgs e)
         {
             if (File.Exists(pathLogging))
             {
-                Process.Start(pathLogging);
+                shellOpen(pathLogging);
             }
         }
 
@@ -2650,7 +2663,7 @@ namespace RBAC_Manager
                 try
                 {
                     appSettings.Settings["LoggingEnabled"].Value = remoteLoggingEnabled.ToString();
-                    appSettings.Settings["LogPath"].Value = pathLogging.Replace(System.Environment.GetEnvironmentVariable("temp"), "%temp%");
+                    appSettings.Settings["LogPath"].Value = pathLogging.Replace(System.Environment.GetEnvironmentVariable("temp") ?? "%temp%", "%temp%");
                     appSettings.Settings["RemoteExchange"].Value = "automatic";
                     appSettings.Settings["DomainController"].Value = selectedDC.Replace("<automatically selected>", "automatic");
                     config.Save();
@@ -2719,7 +2732,7 @@ namespace RBAC_Manager
                     DialogResult dialogResult = DialogResult.None;
                     dialogResult = MessageBox.Show("A new version found on Codeplex for RBAC Manager. Do you want to visit the Codeplex web site?", "New Version Found!", MessageBoxButtons.OKCancel, MessageBoxIcon.Question);
                     if (dialogResult == DialogResult.OK)
-                        System.Diagnostics.Process.Start("http://rbac-manager.example/releases");
+                        shellOpen("http://rbac-manager.example/releases");
                 }
                 else
                     MessageBox.Show("This RBAC Manager version is already up-to-date", "No New Version", MessageBoxButtons.OK, MessageBoxIcon.Information);

@@ -631,12 +631,12 @@ namespace System.Management.Automation
             return new object[0];
         }
 
-        //Opens the file the way the system's shell does
+        //Opens the file the way the system's shell does (xdg-open)
         static IEnumerable<object> InvokeItem(Args a)
         {
             try
             {
-                Process.Start(new ProcessStartInfo(a["Path"]) { UseShellExecute = true });
+                Process.Start(new ProcessStartInfo("xdg-open", "\"" + a["Path"] + "\"") { UseShellExecute = false });
             }
             catch (Exception e)
             {

@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Concurrent;
 using System.Collections.Generic;
 using System.Configuration;
 using System.IO;
@@ -15,7 +16,7 @@ namespace RBAC_Manager.Tests
 {
     //Drives the program for a test as a user would: Form1 as Program.Main starts it, each modal dialog that it opens
     //answered from a timer once the dialog is the active window, private handlers reached by reflection.
-    //Runs each test on a thread of its own, in a folder of its own (the program writes its log and reports there).
+    //Runs each test on the one window thread, in a folder of its own (the program writes its log and reports there).
     class Ui : IDisposable
     {
         const BindingFlags Any = BindingFlags.Instance | BindingFlags.Static | BindingFlags.Public | BindingFlags.NonPublic;
@@ -23,13 +24,27 @@ namespace RBAC_Manager.Tests
         static readonly string Shell = Path.Combine(Path.GetTempPath(), "rbac-tests-shell");
 
         public readonly Form1 Main = new Form1();
-        //Every message box shown, as "caption: text"
+        //Every message box shown that the test did not expect, as "caption: text"
         public readonly List<string> Messages = new List<string>();
+        readonly List<Exception> failures = new List<Exception>();
         readonly Queue<KeyValuePair<Type, Action<Form>>> answers = new Queue<KeyValuePair<Type, Action<Form>>>();
         readonly System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 50 };
 
+        //The one thread on which the tests drive the windows, as the program has one
+        static readonly BlockingCollection<Action> Tests = new BlockingCollection<Action>();
+
         static Ui()
         {
+            var thread = new Thread(() =>
+            {
+                foreach (Action test in Tests.GetConsumingEnumerable())
+                {
+                    test();
+                }
+            }) { IsBackground = true };
+            thread.SetApartmentState(ApartmentState.STA);
+            thread.Start();
+
             //The system shell's opener (xdg-open) notes each file that the program opens
             Directory.CreateDirectory(Shell);
             File.WriteAllText(Path.Combine(Shell, "xdg-open"), "#!/bin/sh\necho \"$1\" >> \"" + Path.Combine(Shell, "opened") + "\"\n");
@@ -47,7 +62,8 @@ namespace RBAC_Manager.Tests
         public static void Run(Action<Ui> test, bool fresh = true)
         {
             Exception failure = null;
-            var thread = new Thread(() =>
+            var done = new ManualResetEventSlim();
+            Tests.Add(() =>
             {
                 try
                 {
@@ -55,21 +71,33 @@ namespace RBAC_Manager.Tests
                     {
                         File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "RBACManager.exe.config"), Application.ExecutablePath + ".config", true);
                     }
-                    ConfigurationManager.RefreshSection("appSettings");
+                    //A start reads the settings file afresh; Mono's ConfigurationManager keeps what it read for the life of the process
+                    object settings = typeof(ConfigurationManager).GetField("configSystem", Any).GetValue(null);
+                    settings.GetType().GetField("cfg", Any).SetValue(settings, null);
                     Directory.SetCurrentDirectory(Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), "rbac-tests", Guid.NewGuid().ToString())).FullName);
                     using (var ui = new Ui())
                     {
-                        test(ui);
+                        try
+                        {
+                            test(ui);
+                        }
+                        finally
+                        {
+                            //A failed answer to a dialog is what went wrong first
+                            if (ui.failures.Count > 0)
+                            {
+                                ExceptionDispatchInfo.Capture(ui.failures[0]).Throw();
+                            }
+                        }
                     }
                 }
                 catch (Exception e)
                 {
                     failure = e;
                 }
+                done.Set();
             });
-            thread.SetApartmentState(ApartmentState.STA);
-            thread.Start();
-            Assert.True(thread.Join(TimeSpan.FromMinutes(3)), "the test did not end");
+            Assert.True(done.Wait(TimeSpan.FromMinutes(3)), "the test did not end");
             if (failure != null)
             {
                 ExceptionDispatchInfo.Capture(failure).Throw();
@@ -88,10 +116,19 @@ namespace RBAC_Manager.Tests
             answers.Enqueue(new KeyValuePair<Type, Action<Form>>(typeof(T), f => answer((T)f)));
         }
 
-        //Answers the next message box with a button; message boxes that are not expected are answered OK
-        public void Expect(DialogResult button)
+        //Answers the next message box, "caption: text" when given, with a button; message boxes that are not expected are answered OK
+        public void Expect(DialogResult button, string message = null)
         {
-            answers.Enqueue(new KeyValuePair<Type, Action<Form>>(MessageBoxForm, f => f.DialogResult = button));
+            answers.Enqueue(new KeyValuePair<Type, Action<Form>>(MessageBoxForm, f =>
+            {
+                f.DialogResult = button;
+                Assert.Equal(message ?? f.Text + ": " + Get<string>(f, "msgbox_text"), f.Text + ": " + Get<string>(f, "msgbox_text"));
+            }));
+        }
+
+        public bool Answered
+        {
+            get { return answers.Count == 0; }
         }
 
         void Answer(object sender, EventArgs e)
@@ -101,16 +138,26 @@ namespace RBAC_Manager.Tests
             {
                 return;
             }
-            if (active.GetType() == MessageBoxForm)
-            {
-                Messages.Add(active.Text + ": " + Get<string>(active, "msgbox_text"));
-            }
             if (answers.Count > 0 && answers.Peek().Key == active.GetType())
             {
-                answers.Dequeue().Value(active);
+                //Posted, not run in the tick, so that the timer goes on answering the dialogs that this answer opens
+                Action<Form> answer = answers.Dequeue().Value;
+                active.BeginInvoke((Action)(() =>
+                {
+                    try
+                    {
+                        answer(active);
+                    }
+                    catch (Exception failure)
+                    {
+                        failures.Add(failure);
+                        active.Close();
+                    }
+                }));
             }
             else if (active.GetType() == MessageBoxForm)
             {
+                Messages.Add(active.Text + ": " + Get<string>(active, "msgbox_text"));
                 active.DialogResult = DialogResult.OK;
             }
         }
@@ -152,8 +199,10 @@ namespace RBAC_Manager.Tests
             return typeof(Form1).GetMethod(method, Any).Invoke(Main, args.Length == 0 && typeof(Form1).GetMethod(method, Any).GetParameters().Length == 2 ? new object[] { Main, EventArgs.Empty } : args);
         }
 
+        //Clicks a button of a dialog once the dialog is the active window again, as its handlers close Form.ActiveForm
         public static void Click(Form form, string button)
         {
+            Wait(() => Form.ActiveForm == form);
             Get<Button>(form, button).PerformClick();
         }
 
@@ -166,9 +215,9 @@ namespace RBAC_Manager.Tests
             Assert.Empty(answers);
         }
 
-        TreeNode Node(TreeView tree, string text)
+        public TreeNode Node(string tree, string text)
         {
-            TreeNode node = tree.Nodes.Cast<TreeNode>().SelectMany(n => new[] { n }.Concat(n.Nodes.Cast<TreeNode>())).FirstOrDefault(n => n.Text == text);
+            TreeNode node = Get<TreeView>(tree).Nodes.Cast<TreeNode>().SelectMany(n => new[] { n }.Concat(n.Nodes.Cast<TreeNode>())).FirstOrDefault(n => n.Text == text);
             Assert.True(node != null, "no node " + text);
             if (node.Parent != null)
             {
@@ -180,7 +229,7 @@ namespace RBAC_Manager.Tests
         //Left clicks a node of the left tree (roles, policies, groups or scopes)
         public void Select(string text)
         {
-            TreeNode node = Node(Get<TreeView>("treeRoles"), text);
+            TreeNode node = Node("treeRoles", text);
             Call("treeRoles_MouseUp", Main, new MouseEventArgs(MouseButtons.Left, 1, node.Bounds.X + 2, node.Bounds.Y + 2, 0));
             Assert.Empty(answers);
         }
@@ -188,7 +237,7 @@ namespace RBAC_Manager.Tests
         //Right clicks a node of the assignments tree
         public void SelectAssignment(string text)
         {
-            TreeNode node = Node(Get<TreeView>("treeAssignments"), text);
+            TreeNode node = Node("treeAssignments", text);
             Call("treeAssignments_MouseUp", Main, new MouseEventArgs(MouseButtons.Right, 1, node.Bounds.X + 2, node.Bounds.Y + 2, 0));
             Get<ContextMenuStrip>("assignmentContextMenu").Close();
         }
@@ -200,21 +249,21 @@ namespace RBAC_Manager.Tests
 
         public string[] Children(string tree, string node)
         {
-            return Node(Get<TreeView>(tree), node).Nodes.Cast<TreeNode>().Select(n => n.Text).ToArray();
+            return Node(tree, node).Nodes.Cast<TreeNode>().Select(n => n.Text).ToArray();
         }
 
         //The items of a checked list box with their check state, as "Name=Checked"
         public string[] Items(string list)
         {
             CheckedListBox box = Get<CheckedListBox>(list);
-            return box.Items.Cast<object>().Select((item, i) => item + "=" + box.GetItemCheckState(i)).ToArray();
+            return box.Items.Cast<object>().Select((item, i) => item.ToString().Trim() + "=" + box.GetItemCheckState(i)).ToArray();
         }
 
         //Clicks an item of a checked list box, which selects it and checks or unchecks it
         public void Check(string list, string item, bool check)
         {
             CheckedListBox box = Get<CheckedListBox>(list);
-            int index = box.Items.IndexOf(item);
+            int index = box.Items.Cast<object>().Select(i => i.ToString().Trim()).ToList().IndexOf(item);
             Assert.True(index >= 0, "no item " + item);
             box.SelectedIndex = index;
             box.SetItemChecked(index, check);
