@@ -111,27 +111,27 @@ namespace System.Management.Automation
             string scopeParameters = ",CustomRecipientWriteScope,CustomConfigWriteScope,ExclusiveRecipientWriteScope,ExclusiveConfigWriteScope,RecipientOrganizationalUnitScope,RecipientRelativeWriteScope";
             Add("Get-ManagementRoleAssignment", "Identity|Role,RoleAssignee,RoleAssigneeType", GetManagementRoleAssignment);
             Add("New-ManagementRoleAssignment", "Name|Role,User,SecurityGroup,Policy,Delegating" + scopeParameters, NewManagementRoleAssignment);
-            Add("Set-ManagementRoleAssignment", "Identity|Confirm" + scopeParameters, SetManagementRoleAssignment);
+            Add("Set-ManagementRoleAssignment", "Identity|" + scopeParameters.Substring(1), SetManagementRoleAssignment);
             Add("Remove-ManagementRoleAssignment", "Identity|Confirm", RemoveManagementRoleAssignment);
-            Add("Get-OrganizationalUnit", "Identity|", a => OrganizationalUnits.Where(ou => !a.Has("Identity") || ou == FindOrganizationalUnit(a["Identity"])).Select(OrganizationalUnitObject).ToList());
+            Add("Get-OrganizationalUnit", "|", a => OrganizationalUnits.Select(OrganizationalUnitObject).ToList());
             string filterParameters = ",RecipientRestrictionFilter,RecipientRoot,ServerRestrictionFilter,ServerList,DatabaseRestrictionFilter";
             Add("Get-ManagementScope", "Identity|", a => (a.Has("Identity") ? new[] { FindScope(a["Identity"]) } : Scopes.ToArray()).Select(ScopeObject).ToList());
             Add("New-ManagementScope", "Name|Exclusive,Force,Confirm" + filterParameters, NewManagementScope);
-            Add("Set-ManagementScope", "Identity|Name,Force,Confirm" + filterParameters, SetManagementScope);
+            Add("Set-ManagementScope", "Identity|Name" + filterParameters, SetManagementScope);
             Add("Remove-ManagementScope", "Identity|Confirm", RemoveManagementScope);
-            Add("Get-RoleAssignmentPolicy", "Identity|", a => (a.Has("Identity") ? new[] { FindPolicy(a["Identity"]) } : Policies.ToArray()).Select(PolicyObject).ToList());
+            Add("Get-RoleAssignmentPolicy", "|", a => Policies.Select(PolicyObject).ToList());
             Add("New-RoleAssignmentPolicy", "Name|IsDefault", NewRoleAssignmentPolicy);
             Add("Set-RoleAssignmentPolicy", "Identity|IsDefault", a => { MakeDefault(FindPolicy(a["Identity"])); return new object[0]; });
             Add("Remove-RoleAssignmentPolicy", "Identity|Confirm", RemoveRoleAssignmentPolicy);
-            Add("Get-RoleGroup", "Identity|", a => (a.Has("Identity") ? new[] { FindRoleGroup(a["Identity"]) } : Recipients.Where(r => r.RoleGroup).ToArray()).Select(GroupObject).ToList());
+            Add("Get-RoleGroup", "|", a => Recipients.Where(r => r.RoleGroup).Select(GroupObject).ToList());
             Add("New-RoleGroup", "Name|Roles,CustomRecipientWriteScope,CustomConfigWriteScope,RecipientOrganizationalUnitScope", NewRoleGroup);
             Add("Remove-RoleGroup", "Identity|BypassSecurityGroupManagerCheck,Confirm", RemoveRoleGroup);
             Add("Get-Group", "Identity|", GetGroup);
             Add("Add-RoleGroupMember", "Identity|Member,BypassSecurityGroupManagerCheck", a => ChangeMember(a, true), "Member");
             Add("Remove-RoleGroupMember", "Identity|Member,BypassSecurityGroupManagerCheck,Confirm", a => ChangeMember(a, false), "Member");
-            Add("Get-User", "Identity|Filter", a => FindUsers(a, false));
-            Add("Get-Mailbox", "Identity|Filter", a => FindUsers(a, true));
-            Add("Get-Command", "Name|Module", GetCommand);
+            Add("Get-User", "|Filter", a => FindUsers(a, false));
+            Add("Get-Mailbox", "Identity|", a => FindUsers(a, true));
+            Add("Get-Command", "|Module", GetCommand);
 
             XElement organization = XDocument.Load(typeof(Exchange).Assembly.GetManifestResourceStream("organization.xml")).Root;
             RoleGroupContainer = (string)organization.Attribute("RoleGroups");
@@ -395,6 +395,12 @@ namespace System.Management.Automation
                 obj.Properties.Add(new PSPropertyInfo(property.Key, property.Value));
             }
             return obj;
+        }
+
+        //The properties of users that a filter may name
+        static IEnumerable<string> UserProperties
+        {
+            get { return Recipients.Where(r => !r.IsGroup).SelectMany(r => r.Properties.Keys); }
         }
 
         //Management roles and their entries
@@ -751,7 +757,7 @@ namespace System.Management.Automation
             if (a.Has("RecipientRestrictionFilter"))
             {
                 scope.Type = "RecipientScope";
-                scope.Filter = Opath.Check(a["RecipientRestrictionFilter"], Recipients.Where(r => !r.IsGroup).SelectMany(r => r.Properties.Keys));
+                scope.Filter = Opath.Check(a["RecipientRestrictionFilter"], UserProperties);
             }
             if (a.Has("ServerRestrictionFilter"))
             {
@@ -944,7 +950,7 @@ namespace System.Management.Automation
             }
             if (a.Has("Filter"))
             {
-                Opath filter = Opath.Parse(a["Filter"], Recipients.Where(r => !r.IsGroup).SelectMany(r => r.Properties.Keys));
+                Opath filter = Opath.Parse(a["Filter"], UserProperties);
                 users = users.Where(u => filter.Matches(u.Properties));
             }
             return users.Select(UserObject).ToList();
@@ -954,7 +960,7 @@ namespace System.Management.Automation
         static IEnumerable<object> GetCommand(Args a)
         {
             var commands = new SortedDictionary<string, List<string>>(Ignore);
-            foreach (Entry e in Roles.Where(r => r.BuiltIn).SelectMany(r => r.Entries).Where(e => e.PSSnapinName == Module && (a["Name"] == null || Like(e.Name, a["Name"]))))
+            foreach (Entry e in Roles.Where(r => r.BuiltIn).SelectMany(r => r.Entries).Where(e => e.PSSnapinName == Module))
             {
                 List<string> parameters;
                 if (!commands.TryGetValue(e.Name, out parameters))

@@ -17,7 +17,7 @@ namespace System.Management.Automation
             Properties = new PSMemberInfoCollection<PSPropertyInfo>();
         }
 
-        public object BaseObject { get; }
+        internal object BaseObject { get; }
 
         public PSMemberInfoCollection<PSPropertyInfo> Properties { get; }
 
@@ -40,12 +40,12 @@ namespace System.Management.Automation
             Value = value;
         }
 
-        public string Name { get; }
+        internal string Name { get; }
 
         public object Value { get; }
     }
 
-    public class PSMemberInfoCollection<T> : IEnumerable<T> where T : PSPropertyInfo
+    public class PSMemberInfoCollection<T> where T : PSPropertyInfo
     {
         readonly List<T> members = new List<T>();
 
@@ -58,39 +58,21 @@ namespace System.Management.Automation
         {
             get { return members.FirstOrDefault(m => string.Equals(m.Name, name, StringComparison.OrdinalIgnoreCase)); }
         }
-
-        public IEnumerator<T> GetEnumerator()
-        {
-            return members.GetEnumerator();
-        }
-
-        IEnumerator IEnumerable.GetEnumerator()
-        {
-            return GetEnumerator();
-        }
     }
 
+    //Any user name and password are accepted
     public sealed class PSCredential
     {
         public PSCredential(string userName, SecureString password)
         {
-            UserName = userName;
-            Password = password;
         }
-
-        public string UserName { get; }
-
-        public SecureString Password { get; }
     }
 
     public class PSSession
     {
-        internal PSSession(string computerName)
+        internal PSSession()
         {
-            ComputerName = computerName;
         }
-
-        public string ComputerName { get; }
     }
 
     public class ErrorRecord

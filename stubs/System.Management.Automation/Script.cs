@@ -231,19 +231,11 @@ namespace System.Management.Automation
                 char c = s[i++];
                 if (c == '`' && i < s.Length)
                 {
-                    char escaped = s[i++];
-                    text.Append(escaped == 'n' ? '\n' : escaped == 't' ? '\t' : escaped == '0' ? '\0' : escaped);
+                    text.Append(s[i++]);
                 }
                 else if (Quotes.IndexOf(c) >= 0)
                 {
-                    if (i < s.Length && Quotes.IndexOf(s[i]) >= 0)
-                    {
-                        text.Append(s[i++]);
-                    }
-                    else
-                    {
-                        return text.ToString();
-                    }
+                    return text.ToString();
                 }
                 else
                 {
@@ -383,8 +375,7 @@ namespace System.Management.Automation
         };
         static readonly Dictionary<string, string> Aliases = new Dictionary<string, string>(StringComparer.OrdinalIgnoreCase)
         {
-            { "?", "Where-Object" }, { "where", "Where-Object" }, { "%", "ForEach-Object" }, { "foreach", "ForEach-Object" },
-            { "sort", "Sort-Object" }, { "gu", "Get-Unique" }, { "compare", "Compare-Object" }, { "ii", "Invoke-Item" }
+            { "?", "Where-Object" }, { "%", "ForEach-Object" }, { "sort", "Sort-Object" }, { "ii", "Invoke-Item" }
         };
 
         readonly Runspace runspace;
@@ -552,8 +543,6 @@ namespace System.Management.Automation
             {
                 case "eq": return string.Equals(l, r, StringComparison.OrdinalIgnoreCase);
                 case "ne": return !string.Equals(l, r, StringComparison.OrdinalIgnoreCase);
-                case "like": return Exchange.Like(l, r);
-                case "notlike": return !Exchange.Like(l, r);
             }
             throw new ScriptException("Unexpected token '-" + expression.Operator + "' in expression or statement.");
         }
@@ -666,7 +655,7 @@ namespace System.Management.Automation
             {
                 throw new ScriptException("Connecting to remote server " + uri.Host + " failed with the following error message : no Exchange server answers at " + uri + ".");
             }
-            return new object[] { new PSSession(uri.Host) };
+            return new object[] { new PSSession() };
         }
 
         static bool IsThisMachine(string host)
