@@ -32,6 +32,7 @@ namespace RBAC_Manager.Tests
 
         //The one thread on which the tests drive the windows, as the program has one
         static readonly BlockingCollection<Action> Tests = new BlockingCollection<Action>();
+        static bool stuck;
 
         static Ui()
         {
@@ -61,6 +62,7 @@ namespace RBAC_Manager.Tests
         //Runs a test against the program as it is first installed, or, fresh false, with the settings that the last test saved
         public static void Run(Action<Ui> test, bool fresh = true)
         {
+            Assert.False(stuck, "an earlier test left the window thread in a dialog");
             Exception failure = null;
             var done = new ManualResetEventSlim();
             Tests.Add(() =>
@@ -97,7 +99,8 @@ namespace RBAC_Manager.Tests
                 }
                 done.Set();
             });
-            Assert.True(done.Wait(TimeSpan.FromMinutes(3)), "the test did not end");
+            stuck = !done.Wait(TimeSpan.FromMinutes(1));
+            Assert.False(stuck, "the test did not end");
             if (failure != null)
             {
                 ExceptionDispatchInfo.Capture(failure).Throw();
