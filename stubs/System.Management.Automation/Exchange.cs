@@ -625,22 +625,13 @@ namespace System.Management.Automation
         static IEnumerable<object> NewManagementRoleAssignment(Args a)
         {
             Role role = FindRole(a["Role"]);
-            var assignment = new Assignment { Role = role.Name, Delegating = a.Switch("Delegating"), RecipientWriteScope = role.Scopes[1], ConfigWriteScope = role.Scopes[3] };
+            Assignment assignment;
             if (a.Has("Policy"))
             {
-                if (!role.IsEndUserRole)
-                {
-                    throw new ScriptException("The management role \"" + role.Name + "\" isn't an end-user role. Only end-user roles can be assigned to a role assignment policy.");
-                }
-                assignment.Assignee = FindPolicy(a["Policy"]).Name;
-                assignment.AssigneeType = "RoleAssignmentPolicy";
+                assignment = Assign(role, FindPolicy(a["Policy"]).Name, "RoleAssignmentPolicy", a);
             }
             else
             {
-                if (role.IsEndUserRole)
-                {
-                    throw new ScriptException("The management role \"" + role.Name + "\" is an end-user role. End-user roles can only be assigned to role assignment policies.");
-                }
                 string identity = a.Has("User") ? a["User"] : a["SecurityGroup"];
                 Recipient recipient = FindRecipient(identity);
                 if (recipient.IsGroup == a.Has("User"))
@@ -651,17 +642,39 @@ namespace System.Management.Automation
                 {
                     throw new ScriptException("The group \"" + recipient.Name + "\" isn't a universal security group. Only universal security groups can be assigned management roles.");
                 }
-                assignment.Assignee = recipient.Name;
-                assignment.AssigneeType = !recipient.IsGroup ? "User" : recipient.RoleGroup ? "RoleGroup" : "SecurityGroup";
+                assignment = Assign(role, recipient.Name, !recipient.IsGroup ? "User" : recipient.RoleGroup ? "RoleGroup" : "SecurityGroup", a);
             }
-            assignment.Name = a["Name"] ?? role.Name + "-" + assignment.Assignee;
+            assignment.Name = a["Name"] ?? assignment.Name;
             if (Assignments.Any(x => Same(x.Name, assignment.Name)))
             {
                 throw Exists(assignment.Name);
             }
-            WriteScopes(assignment, role, a);
             Assignments.Add(assignment);
             return new[] { AssignmentObject(assignment, null) };
+        }
+
+        //An assignment named Role-Assignee, with the role's own write scopes and then those that the parameters name;
+        //end-user roles go to role assignment policies, and only they do
+        static Assignment Assign(Role role, string assignee, string assigneeType, Args a)
+        {
+            if (role.IsEndUserRole != (assigneeType == "RoleAssignmentPolicy"))
+            {
+                throw new ScriptException(role.IsEndUserRole
+                    ? "The management role \"" + role.Name + "\" is an end-user role. End-user roles can only be assigned to role assignment policies."
+                    : "The management role \"" + role.Name + "\" isn't an end-user role. Only end-user roles can be assigned to a role assignment policy.");
+            }
+            var assignment = new Assignment
+            {
+                Name = role.Name + "-" + assignee,
+                Role = role.Name,
+                Assignee = assignee,
+                AssigneeType = assigneeType,
+                Delegating = a.Switch("Delegating"),
+                RecipientWriteScope = role.Scopes[1],
+                ConfigWriteScope = role.Scopes[3]
+            };
+            WriteScopes(assignment, role, a);
+            return assignment;
         }
 
         static IEnumerable<object> SetManagementRoleAssignment(Args a)
@@ -872,16 +885,7 @@ namespace System.Management.Automation
             {
                 throw Exists(name);
             }
-            var assignments = a.List("Roles").Select(FindRole).Select(role =>
-            {
-                if (role.IsEndUserRole)
-                {
-                    throw new ScriptException("The management role \"" + role.Name + "\" is an end-user role. End-user roles can only be assigned to role assignment policies.");
-                }
-                var x = new Assignment { Name = role.Name + "-" + name, Role = role.Name, Assignee = name, AssigneeType = "RoleGroup", RecipientWriteScope = role.Scopes[1], ConfigWriteScope = role.Scopes[3] };
-                WriteScopes(x, role, a);
-                return x;
-            }).ToList();
+            var assignments = a.List("Roles").Select(FindRole).Select(role => Assign(role, name, "RoleGroup", a)).ToList();
             var group = new Recipient { Name = name, IsGroup = true, RoleGroup = true };
             group.Properties["Name"] = name;
             group.Properties["GroupType"] = "Universal";
