@@ -339,6 +339,7 @@ namespace RBAC_Manager
             if (connResult == DialogResult.Cancel)
             {
                 Application.Exit();
+                Environment.Exit(0);
             }
         }
 
@@ -499,6 +500,7 @@ namespace RBAC_Manager
             populateCmdletFilters();
 
             buttonManagementRole.Checked = true;
+            buttonManagementRole.CheckOnClick = false;
             showRoles("none", "none");
             this.Activate();
         }
@@ -2640,6 +2642,19 @@ namespace RBAC_Manager
 
         private void optionsToolStripMenuItem1_Click(object sender, EventArgs e)
         {
+            if (exchangeServerList.Count == 0)
+            {
+                foreach (PSObject exchangeServer in resultOfRemoteCmdlet("Get-ExchangeServer"))
+                {
+                    exchangeServerList.Add(exchangeServer.Properties["Name"].Value.ToString());
+                    exchangeServerSiteList.Add(exchangeServer.Properties["Site"].Value.ToString());
+                }
+                foreach (PSObject domainController in resultOfRemoteCmdlet("Get-DomainController"))
+                {
+                    exchangeSiteDCList.Add(domainController.Properties["DnsHostName"].Value.ToString());
+                }
+            }
+
             Form10 Form10 = new Form10();
             Form10.modifylogging = remoteLoggingEnabled;
             Form10.logPath = pathLogging;

@@ -114,6 +114,8 @@ namespace System.Management.Automation
             Add("Set-ManagementRoleAssignment", "Identity|" + scopeParameters.Substring(1), SetManagementRoleAssignment);
             Add("Remove-ManagementRoleAssignment", "Identity|Confirm", RemoveManagementRoleAssignment);
             Add("Get-OrganizationalUnit", "|", a => OrganizationalUnits.Select(OrganizationalUnitObject).ToList());
+            Add("Get-ExchangeServer", "|", a => Servers.Select(s => Obj(s["Name"], "Name", s["Name"], "Site", s["ServerSite"])).ToList());
+            Add("Get-DomainController", "|", a => DomainControllers.Select(dc => Obj(dc, "DnsHostName", dc)).ToList());
             string filterParameters = ",RecipientRestrictionFilter,RecipientRoot,ServerRestrictionFilter,ServerList,DatabaseRestrictionFilter";
             Add("Get-ManagementScope", "Identity|", a => (a.Has("Identity") ? new[] { FindScope(a["Identity"]) } : Scopes.ToArray()).Select(ScopeObject).ToList());
             Add("New-ManagementScope", "Name|Exclusive,Force,Confirm" + filterParameters, NewManagementScope);
@@ -470,11 +472,11 @@ namespace System.Management.Automation
         {
             string identity = a["Identity"] ?? "";
             int slash = identity.IndexOf('\\');
-            if (slash < 0)
+            entry = slash < 0 ? "" : identity.Substring(slash + 1).Trim();
+            if (entry == "")
             {
                 throw NotFound(identity);
             }
-            entry = identity.Substring(slash + 1).Trim();
             return FindRole(identity.Substring(0, slash));
         }
 
@@ -982,7 +984,7 @@ namespace System.Management.Automation
         }
     }
 
-    //An OPATH filter: comparisons (-eq, -ne, -like, -notlike) of properties with values, joined by -and, -or, -not and parentheses
+    //An OPATH filter: comparisons (-eq, -ne, -lt, -le, -gt, -ge, -like, -notlike) of properties with values, joined by -and, -or, -not and parentheses
     class Opath
     {
         readonly List<string> tokens = new List<string>();
@@ -1100,10 +1102,29 @@ namespace System.Management.Automation
             {
                 case "-eq": return x => string.Equals(actual(x), value, StringComparison.OrdinalIgnoreCase);
                 case "-ne": return x => !string.Equals(actual(x), value, StringComparison.OrdinalIgnoreCase);
+                case "-lt": return x => Order(actual(x), value) < 0;
+                case "-le": return x => Order(actual(x), value) <= 0;
+                case "-gt": return x => Order(actual(x), value) > 0;
+                case "-ge": return x => Order(actual(x), value) >= 0;
                 case "-like": return x => Exchange.Like(actual(x), value);
                 case "-notlike": return x => !Exchange.Like(actual(x), value);
             }
             throw Invalid(string.Join(" ", tokens));
+        }
+
+        //How a property's value stands to the given one: as numbers where both are numbers, else as text; none without a value
+        static int? Order(string actual, string value)
+        {
+            double a, b;
+            if (actual == null || value == null)
+            {
+                return null;
+            }
+            if (double.TryParse(actual, Globalization.NumberStyles.Float, Globalization.CultureInfo.InvariantCulture, out a) && double.TryParse(value, Globalization.NumberStyles.Float, Globalization.CultureInfo.InvariantCulture, out b))
+            {
+                return a.CompareTo(b);
+            }
+            return string.Compare(actual, value, StringComparison.OrdinalIgnoreCase);
         }
 
         ScriptException Invalid(string filter)

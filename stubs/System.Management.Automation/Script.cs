@@ -463,6 +463,11 @@ namespace System.Management.Automation
                 }
                 args.Named[parameter.Key] = Evaluate(parameter.Value);
             }
+            //A cmdlet's first parameters are mandatory, and an empty argument for one is refused before the cmdlet runs
+            foreach (string mandatory in cmdlet.Positions.Where(p => "".Equals(args.Value(p))))
+            {
+                throw new ScriptException("Cannot validate argument on parameter '" + mandatory + "'. The argument is null or empty. Provide an argument that is not null or empty, and then try the command again.");
+            }
 
             var output = new List<object>();
             foreach (object item in cmdlet.Collect || input == null ? new object[] { null } : input.ToArray())

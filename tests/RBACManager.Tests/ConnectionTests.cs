@@ -78,18 +78,26 @@ namespace RBAC_Manager.Tests
             }, false);
         }
 
-        //The program started as a user starts it; Escape in its connect dialog is Cancel
+        //The program started as a user starts it, from a copy that keeps the settings it saves: a server that does not
+        //answer typed in its connect dialog, the error closed, then Escape, which is Cancel, in the dialog that opens again
         [Fact]
         public void CancelInTheConnectDialogExits()
         {
-            Process program = Process.Start(new ProcessStartInfo("mono", "\"" + Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "RBACManager.exe") + "\"") { UseShellExecute = false, WorkingDirectory = Path.GetTempPath(), RedirectStandardError = true });
+            string folder = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), "rbac-tests", Guid.NewGuid().ToString())).FullName;
+            foreach (string file in Directory.GetFiles(AppDomain.CurrentDomain.BaseDirectory).Where(f => !Path.GetFileName(f).StartsWith("xunit")))
+            {
+                File.Copy(file, Path.Combine(folder, Path.GetFileName(file)));
+            }
+            Process program = Process.Start(new ProcessStartInfo("mono", "\"" + Path.Combine(folder, "RBACManager.exe") + "\"") { UseShellExecute = false, WorkingDirectory = folder, RedirectStandardError = true });
             try
             {
-                foreach (string keys in new[] { "search --sync --name \"Connect to Exchange\" windowactivate --sync key Escape", "keyup Escape" })
+                foreach (string keys in new[] { "search --sync --onlyvisible --name \"Connect to Exchange\" windowactivate --sync", "type exchange.invalid", "key Return",
+                    "search --sync --onlyvisible --name \"Connection Error\" windowactivate --sync", "key Return", "search --sync --onlyvisible --name \"Connect to Exchange\" windowactivate --sync", "key Escape" })
                 {
                     Process.Start(new ProcessStartInfo("xdotool", keys) { UseShellExecute = false }).WaitForExit(60000);
                 }
                 Assert.True(program.WaitForExit(60000), "the program did not exit");
+                Assert.DoesNotContain("Exception", program.StandardError.ReadToEnd());
             }
             finally
             {
@@ -106,9 +114,16 @@ namespace RBAC_Manager.Tests
             Ui.Run(ui =>
             {
                 ui.Start();
-                ui.Expect<Form10>(f => { Ui.Get<ComboBox>(f, "dcComboBox").Text = "DC02.contoso.com"; Ui.Click(f, "okButton"); });
+                ui.Expect<Form10>(f =>
+                {
+                    Ui.Get<ComboBox>(f, "exchangeServerComboBox").SelectedItem = "EX01";
+                    Assert.Equal("Site: Seattle", Ui.Get<Label>(f, "siteLabel").Text);
+                    Ui.Get<ComboBox>(f, "dcComboBox").SelectedItem = "DC02.contoso.com";
+                    Ui.Click(f, "okButton");
+                });
                 ui.Call("optionsToolStripMenuItem1_Click");
                 Assert.Equal("DC02.contoso.com", Settings["DomainController"].Value);
+                Assert.Equal("EX01", ui.Get<string>("remoteServer"));
                 ui.Show("buttonScopes");
                 Assert.Contains("Get-ManagementScope -DomainController \"DC02.contoso.com\"", File.ReadAllText("\\RBACManager.log"));
 

@@ -114,7 +114,7 @@ namespace RBAC_Manager.Tests
                 ui.Show("buttonRoles");
                 NewRoleGroup(ui, "Redmond Desk", new[] { "Distribution Groups" }, f => { });
                 ui.Select("Redmond Desk");
-                AddMember(ui, "City -eq 'Redmond' -or (Department -eq \"Sales\" -and -not Title -like '*Director*')", true);
+                AddMember(ui, "City -eq 'Redmond' -or (Department -eq \"Sales\" -and -not Title -ge 'S')", true);
                 Assert.Equal(new[] { "GROUP MEMBERS=Indeterminate", "Administrator=Checked", "Carol Lee=Checked" }, ui.Items("checkedListBoxRoleEntryParams"));
                 //Eve Davis of Redmond has no mailbox
                 Assert.Equal("Invalid Operation: The operation couldn't be performed because object 'contoso.com/Sales/Eve Davis' couldn't be found on 'DC01.contoso.com'.", Assert.Single(ui.Messages));

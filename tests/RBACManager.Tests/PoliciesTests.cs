@@ -58,6 +58,10 @@ namespace RBAC_Manager.Tests
                 ui.Show("buttonAssignment");
                 NewPolicy(ui, "Sales Policy", false);
                 Assert.Equal("Policy", ui.Node("treeRoles", "Sales Policy").Tag);
+                int policies = ui.Children("treeRoles", "ROLE ASSIGNMENT POLICIES").Length;
+                NewPolicy(ui, "", false);
+                Assert.Equal("Invalid Operation: Cannot validate argument on parameter 'Name'. The argument is null or empty. Provide an argument that is not null or empty, and then try the command again.", Assert.Single(ui.Messages));
+                Assert.Equal(policies, ui.Children("treeRoles", "ROLE ASSIGNMENT POLICIES").Length);
                 NewPolicy(ui, "Strict Policy", true);
                 Assert.Equal("DefaultPolicy", ui.Node("treeRoles", "Strict Policy").Tag);
                 Assert.Equal("Policy", ui.Node("treeRoles", Default).Tag);
@@ -66,7 +70,7 @@ namespace RBAC_Manager.Tests
                 ui.Call("makeDefaultToolStripMenuItem_Click");
                 Assert.Equal("DefaultPolicy", ui.Node("treeRoles", Default).Tag);
                 Assert.Equal("Policy", ui.Node("treeRoles", "Strict Policy").Tag);
-                Assert.Empty(ui.Messages);
+                Assert.Single(ui.Messages);
             });
         }
 

@@ -38,6 +38,7 @@ namespace RBAC_Manager.Tests
             Ui.Run(ui =>
             {
                 ui.Start();
+                ui.Get<ToolStripButton>("buttonManagementRole").PerformClick();
                 ui.Select("Help Desk Recipients");
                 Assert.Equal(new[] { "ROLE ASSIGNMENTS", "Help Desk Recipients-Help Desk" }, ui.Tree("treeAssignments"));
                 Assert.Equal(new[] { "RoleAssigneeName: Help Desk", "RoleAssigneeType: RoleGroup", "EffectiveUserName: All Group Members", "AssignmentMethod: Direct", "RoleAssignmentDelegationType: Regular", "CustomRecipientWriteScope: Sales Users" },

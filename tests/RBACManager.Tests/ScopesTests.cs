@@ -62,8 +62,9 @@ namespace RBAC_Manager.Tests
                 NewScope(ui, "Both Servers", "ServerList", "EX01, EX02");
                 NewScope(ui, "Mailbox Databases", "DatabaseRestrictionFilter", null, null, f =>
                 {
-                    Ui.Get<Button>(f, "nameButton").PerformClick();
-                    f.opathTextBox.Text += "-like 'DB*'";
+                    Ui.Get<Button>(f, "issueWarningQuotaButton").PerformClick();
+                    Ui.Get<ToolStripButton>(f, "toolStripButton7").PerformClick();
+                    f.opathTextBox.Text = f.opathTextBox.Text.Replace("\"\"", "\"1GB\"");
                     Ui.Click(f, "okButton");
                 });
                 Assert.Empty(ui.Messages);
