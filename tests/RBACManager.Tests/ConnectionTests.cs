@@ -83,7 +83,7 @@ namespace RBAC_Manager.Tests
         [Fact]
         public void CancelInTheConnectDialogExits()
         {
-            string folder = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), "rbac-tests", Guid.NewGuid().ToString())).FullName;
+            string folder = Ui.NewFolder();
             foreach (string file in Directory.GetFiles(AppDomain.CurrentDomain.BaseDirectory).Where(f => !Path.GetFileName(f).StartsWith("xunit")))
             {
                 File.Copy(file, Path.Combine(folder, Path.GetFileName(file)));

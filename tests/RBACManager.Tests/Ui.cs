@@ -76,7 +76,7 @@ namespace RBAC_Manager.Tests
                     //A start reads the settings file afresh; Mono's ConfigurationManager keeps what it read for the life of the process
                     object settings = typeof(ConfigurationManager).GetField("configSystem", Any).GetValue(null);
                     settings.GetType().GetField("cfg", Any).SetValue(settings, null);
-                    Directory.SetCurrentDirectory(Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), "rbac-tests", Guid.NewGuid().ToString())).FullName);
+                    Directory.SetCurrentDirectory(NewFolder());
                     using (var ui = new Ui())
                     {
                         try
@@ -105,6 +105,12 @@ namespace RBAC_Manager.Tests
             {
                 ExceptionDispatchInfo.Capture(failure).Throw();
             }
+        }
+
+        //A new empty folder for a test's files
+        public static string NewFolder()
+        {
+            return Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), "rbac-tests", Guid.NewGuid().ToString())).FullName;
         }
 
         //The files the program opened through the system's shell
