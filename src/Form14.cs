@@ -37,14 +37,17 @@ namespace RBAC_Manager
 
             try
             {
-                DirectorySearcher searcher = new DirectorySearcher(new DirectoryEntry(), filter);
-                searcher.PropertiesToLoad.Add("cn");
-
-                using (SearchResultCollection results = searcher.FindAll())
+                using (DirectoryEntry root = new DirectoryEntry())
+                using (DirectorySearcher searcher = new DirectorySearcher(root, filter))
                 {
-                    foreach (SearchResult result in results)
+                    searcher.PropertiesToLoad.Add("cn");
+
+                    using (SearchResultCollection results = searcher.FindAll())
                     {
-                        resultListView.Items.Add(result.Properties["cn"][0].ToString());
+                        foreach (SearchResult result in results)
+                        {
+                            resultListView.Items.Add(result.Properties["cn"][0].ToString());
+                        }
                     }
                 }
             }

@@ -259,6 +259,7 @@ namespace RBAC_Manager
                     assignmentNameTextBox.Text = initialName + "-" + groupNameTextBox.Text + "-Delegating";
                 }
             }
+            form14.Dispose();
         }
 
         void groupNameTextBox_TextChanged(object sender, EventArgs e)

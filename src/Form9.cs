@@ -56,6 +56,7 @@ namespace RBAC_Manager
                 {
                     resrictionFilterTextBox.Text = form19.opathTextBox.Text;
                 }
+                form19.Dispose();
             }
         }
     }

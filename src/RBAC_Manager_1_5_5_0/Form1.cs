@@ -322,6 +322,7 @@ namespace RBAC_Manager
                     {
                         throw new Exception("Unexpected number of Remote Runspace connections returned.");
                     }
+                    powershell.Dispose();
                     powershell = PowerShell.Create();
                 }
                 catch
@@ -345,7 +346,7 @@ namespace RBAC_Manager
 
         //Run Exchange Command
         //--------------------
-        private Collection<PSObject> resultOfRemoteCmdlet(string script)
+        private Collection<PSObject> resultOfRemoteCmdlet(string script, string localScript = "")
         {
             Uri uri = new Uri("http://" + remoteServer + "/powershell?serializationLevel=Full");
             Uri uri2 = new Uri("https://ps.outlook.com/powershell/");
@@ -397,6 +398,7 @@ namespace RBAC_Manager
                     throw new Exception("Unexpected number of Remote Runspace connections returned.");
                 }
 
+                powershell.Dispose();
                 powershell = PowerShell.Create();
                 psCommand = new PSCommand();
                 psCommand.AddCommand("Set-Variable");
@@ -407,15 +409,17 @@ namespace RBAC_Manager
                 powershell.Invoke();
 
 
-                //script is an Exchange command that will be sent to Exchange
-                if (selectedDC != "<automatically selected>")
+                //script is an Exchange command that will be sent to Exchange; a chosen domain controller is given to a single Exchange cmdlet
+                if (selectedDC != "<automatically selected>" && !script.Contains("|") && !script.StartsWith("Get-Command") && !script.StartsWith("Get-DomainController"))
                 {
                     script = script + " -DomainController \"" + psEscape(selectedDC) + "\"";
                 }
 
+                powershell.Dispose();
                 powershell = PowerShell.Create();
                 psCommand = new PSCommand();
-                psCommand.AddScript("Invoke-Command -Session $ra -ScriptBlock { " + script + " }" );
+                //localScript runs here, on what Exchange sends back
+                psCommand.AddScript("Invoke-Command -Session $ra -ScriptBlock { " + script + " }" + localScript);
                 powershell.Commands = psCommand;
                 powershell.Runspace = runspace;
                 Collection<PSObject> PSOutput = powershell.Invoke();
@@ -2679,7 +2683,7 @@ namespace RBAC_Manager
                 {
                     appSettings.Settings["LoggingEnabled"].Value = remoteLoggingEnabled.ToString();
                     appSettings.Settings["LogPath"].Value = pathLogging.Replace(System.Environment.GetEnvironmentVariable("temp") ?? "%temp%", "%temp%");
-                    appSettings.Settings["RemoteExchange"].Value = "automatic";
+                    appSettings.Settings["RemoteExchange"].Value = rememberExchange ? remoteServer : "prompt";
                     appSettings.Settings["DomainController"].Value = selectedDC.Replace("<automatically selected>", "automatic");
                     config.Save();
                 }
@@ -2698,23 +2702,28 @@ namespace RBAC_Manager
 
 
             string Command = "";
+            //The report is made, written and opened here, from what Exchange sends back
+            string Report = "";
             if (result == DialogResult.OK)
             {
                 string recipientName = psEscape(Form16.recipientName);
                 if (Form16.assignedStripButton.Checked)
                 {
-                    Command = "Get-ManagementRoleAssignment -RoleAssignee \"" + recipientName + "\" | ?{$_.RoleAssignmentDelegationType -eq \"Regular\"} | ConvertTo-Html -Title \"RSoP for RBAC - " + recipientName + "\" -Property Role,RoleAssigneeName,RecipientReadScope,ConfigReadScope,RecipientWriteScope,ConfigWriteScope,CustomRecipientWriteScope,CustomConfigWriteScope,Enabled | out-file \"" + System.Environment.GetEnvironmentVariable("temp") + "\\" + recipientName + ".htm\";ii \"" + System.Environment.GetEnvironmentVariable("temp") + "\\" + recipientName + ".htm\"";
+                    Command = "Get-ManagementRoleAssignment -RoleAssignee \"" + recipientName + "\" | ?{$_.RoleAssignmentDelegationType -eq \"Regular\"}";
+                    Report = " | ConvertTo-Html -Title \"RSoP for RBAC - " + recipientName + "\" -Property Role,RoleAssigneeName,RecipientReadScope,ConfigReadScope,RecipientWriteScope,ConfigWriteScope,CustomRecipientWriteScope,CustomConfigWriteScope,Enabled | out-file \"" + System.Environment.GetEnvironmentVariable("temp") + "\\" + recipientName + ".htm\";ii \"" + System.Environment.GetEnvironmentVariable("temp") + "\\" + recipientName + ".htm\"";
                     
                 }
                 if (Form16.delegatingStripButton.Checked)
                 {
-                    Command = "Get-ManagementRoleAssignment -RoleAssignee \"" + recipientName + "\" | ?{$_.RoleAssignmentDelegationType -ne \"Regular\"} | ConvertTo-Html -Title \"RSoP for RBAC - Delegating - " + recipientName + "\" -Property Role,RoleAssigneeName,RoleAssignmentDelegationType,RecipientReadScope,ConfigReadScope,RecipientWriteScope,ConfigWriteScope,CustomRecipientWriteScope,CustomConfigWriteScope,Enabled | out-file \"" + System.Environment.GetEnvironmentVariable("temp") + "\\" + recipientName + "-Delegating.htm\";ii \"" + System.Environment.GetEnvironmentVariable("temp") + "\\" + recipientName + "-Delegating.htm\"";
+                    Command = "Get-ManagementRoleAssignment -RoleAssignee \"" + recipientName + "\" | ?{$_.RoleAssignmentDelegationType -ne \"Regular\"}";
+                    Report = " | ConvertTo-Html -Title \"RSoP for RBAC - Delegating - " + recipientName + "\" -Property Role,RoleAssigneeName,RoleAssignmentDelegationType,RecipientReadScope,ConfigReadScope,RecipientWriteScope,ConfigWriteScope,CustomRecipientWriteScope,CustomConfigWriteScope,Enabled | out-file \"" + System.Environment.GetEnvironmentVariable("temp") + "\\" + recipientName + "-Delegating.htm\";ii \"" + System.Environment.GetEnvironmentVariable("temp") + "\\" + recipientName + "-Delegating.htm\"";
                 }
                 if (Form16.notAssignedStripButton.Checked)
                 {
-                    Command = "Compare-Object (Get-ManagementRoleAssignment -RoleAssignee \"" + recipientName + "\" | ?{$_.RoleAssignmentDelegationType -eq \"Regular\"} | %{$_.Role} | %{$_.Name} | Sort) (Get-ManagementRole | %{$_.Name} | Sort) | %{$_.InputObject} | Get-ManagementRole | ConvertTo-Html -Title \"RSoP for RBAC - Missing - " + recipientName + "\" -Property Name,ImplicitRecipientReadScope,ImplicitRecipientWriteScope,ImplicitConfigReadScope,ImplicitConfigWriteScope,IsRootRole,IsEndUserRole | out-file \"" + System.Environment.GetEnvironmentVariable("temp") + "\\" + recipientName + "-Missing.htm\";ii \"" + System.Environment.GetEnvironmentVariable("temp") + "\\" + recipientName + "-Missing.htm\"";
+                    Command = "Compare-Object (Get-ManagementRoleAssignment -RoleAssignee \"" + recipientName + "\" | ?{$_.RoleAssignmentDelegationType -eq \"Regular\"} | %{$_.Role} | %{$_.Name} | Sort) (Get-ManagementRole | %{$_.Name} | Sort) | %{$_.InputObject} | Get-ManagementRole";
+                    Report = " | ConvertTo-Html -Title \"RSoP for RBAC - Missing - " + recipientName + "\" -Property Name,ImplicitRecipientReadScope,ImplicitRecipientWriteScope,ImplicitConfigReadScope,ImplicitConfigWriteScope,IsRootRole,IsEndUserRole | out-file \"" + System.Environment.GetEnvironmentVariable("temp") + "\\" + recipientName + "-Missing.htm\";ii \"" + System.Environment.GetEnvironmentVariable("temp") + "\\" + recipientName + "-Missing.htm\"";
                 }
-                resultOfRemoteCmdlet(Command);
+                resultOfRemoteCmdlet(Command, Report);
             }
         }
 

@@ -134,6 +134,9 @@ namespace System.Management.Automation
             Add("Get-User", "|Filter", a => FindUsers(a, false));
             Add("Get-Mailbox", "Identity|", a => FindUsers(a, true));
             Add("Get-Command", "|Module", GetCommand);
+            //PowerShell's own Get-Command, and Get-DomainController, take no -DomainController
+            Cmdlets["Get-Command"].Parameters.Remove("DomainController");
+            Cmdlets["Get-DomainController"].Parameters.Remove("DomainController");
 
             XElement organization = XDocument.Load(typeof(Exchange).Assembly.GetManifestResourceStream("organization.xml")).Root;
             RoleGroupContainer = (string)organization.Attribute("RoleGroups");

@@ -368,10 +368,7 @@ namespace System.Management.Automation
             { "ForEach-Object", new Cmdlet("Process|", ForEach) },
             { "Sort-Object", new Cmdlet("|", a => Items(a.AllInput).OrderBy(o => o.ToString(), StringComparer.CurrentCultureIgnoreCase).ToList(), collect: true) },
             { "Get-Unique", new Cmdlet("|", Unique, collect: true) },
-            { "Compare-Object", new Cmdlet("ReferenceObject,DifferenceObject|", Compare) },
-            { "ConvertTo-Html", new Cmdlet("|Title,Property", Html, collect: true) },
-            { "Out-File", new Cmdlet("FilePath|", OutFile, collect: true) },
-            { "Invoke-Item", new Cmdlet("Path|", InvokeItem) }
+            { "Compare-Object", new Cmdlet("ReferenceObject,DifferenceObject|", Compare) }
         };
         static readonly Dictionary<string, string> Aliases = new Dictionary<string, string>(StringComparer.OrdinalIgnoreCase)
         {
@@ -639,7 +636,7 @@ namespace System.Management.Automation
             return new object[0];
         }
 
-        //The commands of the local session, which reach the Exchange server
+        //The commands of the local session: those that reach the Exchange server, and those that make, write and open files here
         Dictionary<string, Cmdlet> Host
         {
             get
@@ -648,7 +645,10 @@ namespace System.Management.Automation
                 {
                     { "New-PSSession", new Cmdlet("|ConfigurationName,ConnectionUri,Credential,Authentication,AllowRedirection", NewSession) },
                     { "Set-Variable", new Cmdlet("Name,Value|", a => { runspace.Variables[a["Name"]] = a.Value("Value"); return new object[0]; }) },
-                    { "Invoke-Command", new Cmdlet("|Session,ScriptBlock", InvokeCommand) }
+                    { "Invoke-Command", new Cmdlet("|Session,ScriptBlock", InvokeCommand) },
+                    { "ConvertTo-Html", new Cmdlet("|Title,Property", Html, collect: true) },
+                    { "Out-File", new Cmdlet("FilePath|", OutFile, collect: true) },
+                    { "Invoke-Item", new Cmdlet("Path|", InvokeItem) }
                 };
             }
         }

@@ -126,6 +126,19 @@ namespace RBAC_Manager.Tests
                 Assert.Equal("EX01", ui.Get<string>("remoteServer"));
                 ui.Show("buttonScopes");
                 Assert.Contains("Get-ManagementScope -DomainController \"DC02.contoso.com\"", File.ReadAllText("\\RBACManager.log"));
+            });
+            //The next start offers the chosen server, and sends commands that take no domain controller without it
+            Ui.Run(ui =>
+            {
+                string offered = null;
+                ui.Expect<Form11>(f =>
+                {
+                    offered = Ui.Get<TextBox>(f, "serverTextBox").Text;
+                    Ui.Connect(f, "EX01", "administrator", "P@ssw0rd");
+                });
+                ui.Main.Show();
+                Assert.Equal("EX01", offered);
+                Assert.Contains("CircularLoggingEnabled", ui.Get<ToolStripTextBox>("cmdletParametersFiltertextBox").AutoCompleteCustomSource.Cast<string>());
 
                 ui.Expect<Form10>(f =>
                 {
@@ -140,7 +153,7 @@ namespace RBAC_Manager.Tests
                 ui.Show("buttonAssignment");
                 Assert.Equal(logged, new FileInfo("\\RBACManager.log").Length);
                 Assert.Equal("Invalid Operation: Active Directory server DC09.contoso.com is not available.", Assert.Single(ui.Messages));
-            });
+            }, false);
         }
 
         [Fact]
