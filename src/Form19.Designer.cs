@@ -10,7 +10,7 @@ namespace RBAC_Manager
         {
             try
             {
-                if (disposing && components is object)
+                if (disposing && components != null)
                 {
                     components.Dispose();
                 }

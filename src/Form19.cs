@@ -32,7 +32,7 @@ namespace RBAC_Manager
             if (opathTextBox.SelectionStart == 0)
             {
                 // add to end
-                opathTextBox.Text = (string)(opathTextBox.Text + "AdminDisplayName ");
+                opathTextBox.Text = opathTextBox.Text + "AdminDisplayName ";
             }
             else
             {
@@ -47,7 +47,7 @@ namespace RBAC_Manager
             if (opathTextBox.SelectionStart == 0)
             {
                 // add to end
-                opathTextBox.Text = (string)(opathTextBox.Text + "AllowFileRestore ");
+                opathTextBox.Text = opathTextBox.Text + "AllowFileRestore ";
             }
             else
             {
@@ -62,7 +62,7 @@ namespace RBAC_Manager
             if (opathTextBox.SelectionStart == 0)
             {
                 // add to end
-                opathTextBox.Text = (string)(opathTextBox.Text + "BackgroundDatabaseMaintenance ");
+                opathTextBox.Text = opathTextBox.Text + "BackgroundDatabaseMaintenance ";
             }
             else
             {
@@ -77,7 +77,7 @@ namespace RBAC_Manager
             if (opathTextBox.SelectionStart == 0)
             {
                 // add to end
-                opathTextBox.Text = (string)(opathTextBox.Text + "CircularLoggingEnabled ");
+                opathTextBox.Text = opathTextBox.Text + "CircularLoggingEnabled ";
             }
             else
             {
@@ -92,7 +92,7 @@ namespace RBAC_Manager
             if (opathTextBox.SelectionStart == 0)
             {
                 // add to end
-                opathTextBox.Text = (string)(opathTextBox.Text + "DatabaseCreated ");
+                opathTextBox.Text = opathTextBox.Text + "DatabaseCreated ";
             }
             else
             {
@@ -107,7 +107,7 @@ namespace RBAC_Manager
             if (opathTextBox.SelectionStart == 0)
             {
                 // add to end
-                opathTextBox.Text = (string)(opathTextBox.Text + "DeletedItemRetention ");
+                opathTextBox.Text = opathTextBox.Text + "DeletedItemRetention ";
             }
             else
             {
@@ -122,7 +122,7 @@ namespace RBAC_Manager
             if (opathTextBox.SelectionStart == 0)
             {
                 // add to end
-                opathTextBox.Text = (string)(opathTextBox.Text + "Description ");
+                opathTextBox.Text = opathTextBox.Text + "Description ";
             }
             else
             {
@@ -137,7 +137,7 @@ namespace RBAC_Manager
             if (opathTextBox.SelectionStart == 0)
             {
                 // add to end
-                opathTextBox.Text = (string)(opathTextBox.Text + "DistinguishedName ");
+                opathTextBox.Text = opathTextBox.Text + "DistinguishedName ";
             }
             else
             {
@@ -152,7 +152,7 @@ namespace RBAC_Manager
             if (opathTextBox.SelectionStart == 0)
             {
                 // add to end
-                opathTextBox.Text = (string)(opathTextBox.Text + "EdbFilePath ");
+                opathTextBox.Text = opathTextBox.Text + "EdbFilePath ";
             }
             else
             {
@@ -167,7 +167,7 @@ namespace RBAC_Manager
             if (opathTextBox.SelectionStart == 0)
             {
                 // add to end
-                opathTextBox.Text = (string)(opathTextBox.Text + "EventHistoryRetentionPeriod ");
+                opathTextBox.Text = opathTextBox.Text + "EventHistoryRetentionPeriod ";
             }
             else
             {
@@ -182,7 +182,7 @@ namespace RBAC_Manager
             if (opathTextBox.SelectionStart == 0)
             {
                 // add to end
-                opathTextBox.Text = (string)(opathTextBox.Text + "ExchangeLegacyDN ");
+                opathTextBox.Text = opathTextBox.Text + "ExchangeLegacyDN ";
             }
             else
             {
@@ -197,7 +197,7 @@ namespace RBAC_Manager
             if (opathTextBox.SelectionStart == 0)
             {
                 // add to end
-                opathTextBox.Text = (string)(opathTextBox.Text + "ExchangeVersion ");
+                opathTextBox.Text = opathTextBox.Text + "ExchangeVersion ";
             }
             else
             {
@@ -212,7 +212,7 @@ namespace RBAC_Manager
             if (opathTextBox.SelectionStart == 0)
             {
                 // add to end
-                opathTextBox.Text = (string)(opathTextBox.Text + "Guid ");
+                opathTextBox.Text = opathTextBox.Text + "Guid ";
             }
             else
             {
@@ -227,7 +227,7 @@ namespace RBAC_Manager
             if (opathTextBox.SelectionStart == 0)
             {
                 // add to end
-                opathTextBox.Text = (string)(opathTextBox.Text + "IssueWarningQuota ");
+                opathTextBox.Text = opathTextBox.Text + "IssueWarningQuota ";
             }
             else
             {
@@ -242,7 +242,7 @@ namespace RBAC_Manager
             if (opathTextBox.SelectionStart == 0)
             {
                 // add to end
-                opathTextBox.Text = (string)(opathTextBox.Text + "LogFilePrefix ");
+                opathTextBox.Text = opathTextBox.Text + "LogFilePrefix ";
             }
             else
             {
@@ -257,7 +257,7 @@ namespace RBAC_Manager
             if (opathTextBox.SelectionStart == 0)
             {
                 // add to end
-                opathTextBox.Text = (string)(opathTextBox.Text + "LogFileSize ");
+                opathTextBox.Text = opathTextBox.Text + "LogFileSize ";
             }
             else
             {
@@ -272,7 +272,7 @@ namespace RBAC_Manager
             if (opathTextBox.SelectionStart == 0)
             {
                 // add to end
-                opathTextBox.Text = (string)(opathTextBox.Text + "LogFolderPath ");
+                opathTextBox.Text = opathTextBox.Text + "LogFolderPath ";
             }
             else
             {
@@ -287,7 +287,7 @@ namespace RBAC_Manager
             if (opathTextBox.SelectionStart == 0)
             {
                 // add to end
-                opathTextBox.Text = (string)(opathTextBox.Text + "MasterServerOrAvailabilityGroup ");
+                opathTextBox.Text = opathTextBox.Text + "MasterServerOrAvailabilityGroup ";
             }
             else
             {
@@ -302,7 +302,7 @@ namespace RBAC_Manager
             if (opathTextBox.SelectionStart == 0)
             {
                 // add to end
-                opathTextBox.Text = (string)(opathTextBox.Text + "MountAtStartup ");
+                opathTextBox.Text = opathTextBox.Text + "MountAtStartup ";
             }
             else
             {
@@ -317,7 +317,7 @@ namespace RBAC_Manager
             if (opathTextBox.SelectionStart == 0)
             {
                 // add to end
-                opathTextBox.Text = (string)(opathTextBox.Text + "Name ");
+                opathTextBox.Text = opathTextBox.Text + "Name ";
             }
             else
             {
@@ -332,7 +332,7 @@ namespace RBAC_Manager
             if (opathTextBox.SelectionStart == 0)
             {
                 // add to end
-                opathTextBox.Text = (string)(opathTextBox.Text + "ObjectCategory ");
+                opathTextBox.Text = opathTextBox.Text + "ObjectCategory ";
             }
             else
             {
@@ -347,7 +347,7 @@ namespace RBAC_Manager
             if (opathTextBox.SelectionStart == 0)
             {
                 // add to end
-                opathTextBox.Text = (string)(opathTextBox.Text + "ObjectClass ");
+                opathTextBox.Text = opathTextBox.Text + "ObjectClass ";
             }
             else
             {
@@ -362,7 +362,7 @@ namespace RBAC_Manager
             if (opathTextBox.SelectionStart == 0)
             {
                 // add to end
-                opathTextBox.Text = (string)(opathTextBox.Text + "PublicFolderDatabase ");
+                opathTextBox.Text = opathTextBox.Text + "PublicFolderDatabase ";
             }
             else
             {
@@ -377,7 +377,7 @@ namespace RBAC_Manager
             if (opathTextBox.SelectionStart == 0)
             {
                 // add to end
-                opathTextBox.Text = (string)(opathTextBox.Text + "RetainDeletedItemsUntilBackup ");
+                opathTextBox.Text = opathTextBox.Text + "RetainDeletedItemsUntilBackup ";
             }
             else
             {
@@ -392,7 +392,7 @@ namespace RBAC_Manager
             if (opathTextBox.SelectionStart == 0)
             {
                 // add to end
-                opathTextBox.Text = (string)(opathTextBox.Text + "Server ");
+                opathTextBox.Text = opathTextBox.Text + "Server ";
             }
             else
             {
@@ -407,7 +407,7 @@ namespace RBAC_Manager
             if (opathTextBox.SelectionStart == 0)
             {
                 // add to end
-                opathTextBox.Text = (string)(opathTextBox.Text + "WhenChanged ");
+                opathTextBox.Text = opathTextBox.Text + "WhenChanged ";
             }
             else
             {
@@ -422,7 +422,7 @@ namespace RBAC_Manager
             if (opathTextBox.SelectionStart == 0)
             {
                 // add to end
-                opathTextBox.Text = (string)(opathTextBox.Text + "WhenChangedUTC ");
+                opathTextBox.Text = opathTextBox.Text + "WhenChangedUTC ";
             }
             else
             {
@@ -437,7 +437,7 @@ namespace RBAC_Manager
             if (opathTextBox.SelectionStart == 0)
             {
                 // add to end
-                opathTextBox.Text = (string)(opathTextBox.Text + "WhenCreated ");
+                opathTextBox.Text = opathTextBox.Text + "WhenCreated ";
             }
             else
             {
@@ -452,7 +452,7 @@ namespace RBAC_Manager
             if (opathTextBox.SelectionStart == 0)
             {
                 // add to end
-                opathTextBox.Text = (string)(opathTextBox.Text + "WhenCreatedUTC ");
+                opathTextBox.Text = opathTextBox.Text + "WhenCreatedUTC ";
             }
             else
             {
@@ -467,7 +467,7 @@ namespace RBAC_Manager
             if (opathTextBox.SelectionStart == 0)
             {
                 // add to end
-                opathTextBox.Text = (string)(opathTextBox.Text + "-and ");
+                opathTextBox.Text = opathTextBox.Text + "-and ";
             }
 
             if (opathTextBox.Text.Length > opathTextBox.SelectionStart + 1)
@@ -491,7 +491,7 @@ namespace RBAC_Manager
             if (opathTextBox.SelectionStart == 0)
             {
                 // add to end
-                opathTextBox.Text = (string)(opathTextBox.Text + "-or ");
+                opathTextBox.Text = opathTextBox.Text + "-or ";
             }
 
             if (opathTextBox.Text.Length > opathTextBox.SelectionStart + 1)
@@ -515,7 +515,7 @@ namespace RBAC_Manager
             if (opathTextBox.SelectionStart == 0)
             {
                 // add to end
-                opathTextBox.Text = (string)(opathTextBox.Text + "-not ");
+                opathTextBox.Text = opathTextBox.Text + "-not ";
             }
 
             if (opathTextBox.Text.Length > opathTextBox.SelectionStart + 1)
@@ -539,7 +539,7 @@ namespace RBAC_Manager
             if (opathTextBox.SelectionStart == 0)
             {
                 // add to end
-                opathTextBox.Text = (string)(opathTextBox.Text + "-eq \"\" ");
+                opathTextBox.Text = opathTextBox.Text + "-eq \"\" ";
             }
             else
             {
@@ -553,7 +553,7 @@ namespace RBAC_Manager
             if (opathTextBox.SelectionStart == 0)
             {
                 // add to end
-                opathTextBox.Text = (string)(opathTextBox.Text + "-ne \"\" ");
+                opathTextBox.Text = opathTextBox.Text + "-ne \"\" ";
             }
             else
             {
@@ -568,7 +568,7 @@ namespace RBAC_Manager
             if (opathTextBox.SelectionStart == 0)
             {
                 // add to end
-                opathTextBox.Text = (string)(opathTextBox.Text + "-lt \"\" ");
+                opathTextBox.Text = opathTextBox.Text + "-lt \"\" ";
             }
             else
             {
@@ -583,7 +583,7 @@ namespace RBAC_Manager
             if (opathTextBox.SelectionStart == 0)
             {
                 // add to end
-                opathTextBox.Text = (string)(opathTextBox.Text + "-le \"\" ");
+                opathTextBox.Text = opathTextBox.Text + "-le \"\" ";
             }
             else
             {
@@ -598,7 +598,7 @@ namespace RBAC_Manager
             if (opathTextBox.SelectionStart == 0)
             {
                 // add to end
-                opathTextBox.Text = (string)(opathTextBox.Text + "-gt \"\" ");
+                opathTextBox.Text = opathTextBox.Text + "-gt \"\" ";
             }
             else
             {
@@ -612,7 +612,7 @@ namespace RBAC_Manager
             if (opathTextBox.SelectionStart == 0)
             {
                 // add to end
-                opathTextBox.Text = (string)(opathTextBox.Text + "-ge \"\" ");
+                opathTextBox.Text = opathTextBox.Text + "-ge \"\" ";
             }
             else
             {
@@ -627,7 +627,7 @@ namespace RBAC_Manager
             if (opathTextBox.SelectionStart == 0)
             {
                 // add to end
-                opathTextBox.Text = (string)(opathTextBox.Text + "-like \"\" ");
+                opathTextBox.Text = opathTextBox.Text + "-like \"\" ";
             }
             else
             {
@@ -641,7 +641,7 @@ namespace RBAC_Manager
             if (opathTextBox.SelectionStart == 0)
             {
                 // add to end
-                opathTextBox.Text = (string)(opathTextBox.Text + "-notlike \"\" ");
+                opathTextBox.Text = opathTextBox.Text + "-notlike \"\" ";
             }
             else
             {
@@ -656,7 +656,7 @@ namespace RBAC_Manager
             if (opathTextBox.SelectionStart == 0)
             {
                 // add to end
-                opathTextBox.Text = (string)(opathTextBox.Text + "(");
+                opathTextBox.Text = opathTextBox.Text + "(";
             }
             else
             {
@@ -670,7 +670,7 @@ namespace RBAC_Manager
             if (opathTextBox.SelectionStart == 0)
             {
                 // add to end
-                opathTextBox.Text = (string)(opathTextBox.Text + ") ");
+                opathTextBox.Text = opathTextBox.Text + ") ";
             }
             else
             {
