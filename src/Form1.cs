@@ -541,22 +541,22 @@ namespace RBAC_Manager
 
             foreach (PSObject commandOutputAssignments in Assignments)
             {
-                treeAssignments.Nodes.Add(((PSObject)commandOutputAssignments).Properties["Name"].Value.ToString());
+                treeAssignments.Nodes.Add(commandOutputAssignments.Properties["Name"].Value.ToString());
                 treeAssignments.Nodes[assignmentsNodes].Tag = "Assignment";
                 treeAssignments.Nodes[assignmentsNodes].ForeColor = System.Drawing.Color.Green;
                 try
                 {
-                    treeAssignments.Nodes[assignmentsNodes].Nodes.Add("RoleAssigneeName: " + ((PSObject)commandOutputAssignments).Properties["RoleAssigneeName"].Value.ToString());
-                    treeAssignments.Nodes[assignmentsNodes].Nodes.Add("RoleAssigneeType: " + ((PSObject)commandOutputAssignments).Properties["RoleAssigneeType"].Value.ToString());
-                    treeAssignments.Nodes[assignmentsNodes].Nodes.Add("EffectiveUserName: " + ((PSObject)commandOutputAssignments).Properties["EffectiveUserName"].Value.ToString());
-                    treeAssignments.Nodes[assignmentsNodes].Nodes.Add("AssignmentMethod: " + ((PSObject)commandOutputAssignments).Properties["AssignmentMethod"].Value.ToString());
-                    treeAssignments.Nodes[assignmentsNodes].Nodes.Add("RoleAssignmentDelegationType: " + ((PSObject)commandOutputAssignments).Properties["RoleAssignmentDelegationType"].Value.ToString());
-                    treeAssignments.Nodes[assignmentsNodes].Nodes.Add("CustomRecipientWriteScope: " + ((PSObject)commandOutputAssignments).Properties["CustomRecipientWriteScope"].Value.ToString());
-                    treeAssignments.Nodes[assignmentsNodes].Nodes.Add("CustomConfigWriteScope: " + ((PSObject)commandOutputAssignments).Properties["CustomConfigWriteScope"].Value.ToString());
-                    treeAssignments.Nodes[assignmentsNodes].Nodes.Add("RecipientReadScope: " + ((PSObject)commandOutputAssignments).Properties["RecipientReadScope"].Value.ToString());
-                    treeAssignments.Nodes[assignmentsNodes].Nodes.Add("ConfigReadScope: " + ((PSObject)commandOutputAssignments).Properties["ConfigReadScope"].Value.ToString());
-                    treeAssignments.Nodes[assignmentsNodes].Nodes.Add("RecipientWriteScope: " + ((PSObject)commandOutputAssignments).Properties["RecipientWriteScope"].Value.ToString());
-                    treeAssignments.Nodes[assignmentsNodes].Nodes.Add("ConfigWriteScope: " + ((PSObject)commandOutputAssignments).Properties["ConfigWriteScope"].Value.ToString());
+                    treeAssignments.Nodes[assignmentsNodes].Nodes.Add("RoleAssigneeName: " + commandOutputAssignments.Properties["RoleAssigneeName"].Value.ToString());
+                    treeAssignments.Nodes[assignmentsNodes].Nodes.Add("RoleAssigneeType: " + commandOutputAssignments.Properties["RoleAssigneeType"].Value.ToString());
+                    treeAssignments.Nodes[assignmentsNodes].Nodes.Add("EffectiveUserName: " + commandOutputAssignments.Properties["EffectiveUserName"].Value.ToString());
+                    treeAssignments.Nodes[assignmentsNodes].Nodes.Add("AssignmentMethod: " + commandOutputAssignments.Properties["AssignmentMethod"].Value.ToString());
+                    treeAssignments.Nodes[assignmentsNodes].Nodes.Add("RoleAssignmentDelegationType: " + commandOutputAssignments.Properties["RoleAssignmentDelegationType"].Value.ToString());
+                    treeAssignments.Nodes[assignmentsNodes].Nodes.Add("CustomRecipientWriteScope: " + commandOutputAssignments.Properties["CustomRecipientWriteScope"].Value.ToString());
+                    treeAssignments.Nodes[assignmentsNodes].Nodes.Add("CustomConfigWriteScope: " + commandOutputAssignments.Properties["CustomConfigWriteScope"].Value.ToString());
+                    treeAssignments.Nodes[assignmentsNodes].Nodes.Add("RecipientReadScope: " + commandOutputAssignments.Properties["RecipientReadScope"].Value.ToString());
+                    treeAssignments.Nodes[assignmentsNodes].Nodes.Add("ConfigReadScope: " + commandOutputAssignments.Properties["ConfigReadScope"].Value.ToString());
+                    treeAssignments.Nodes[assignmentsNodes].Nodes.Add("RecipientWriteScope: " + commandOutputAssignments.Properties["RecipientWriteScope"].Value.ToString());
+                    treeAssignments.Nodes[assignmentsNodes].Nodes.Add("ConfigWriteScope: " + commandOutputAssignments.Properties["ConfigWriteScope"].Value.ToString());
                 }
                 catch { }
                 assignmentsNodes++;
@@ -1310,7 +1310,7 @@ namespace RBAC_Manager
             Collection<PSObject> showCmdletsParameters = resultOfRemoteCmdlet(allCmdletsParameters);
             foreach (PSObject commandOutputParameters in showCmdletsParameters)
             {
-                cmdletParametersFiltertextBox.AutoCompleteCustomSource.Add(((PSObject)commandOutputParameters).ToString());
+                cmdletParametersFiltertextBox.AutoCompleteCustomSource.Add(commandOutputParameters.ToString());
             }
         }
 
