@@ -2466,7 +2466,7 @@ namespace RBAC_Manager
             form3.userRadioButton.Enabled = false;
             form3.usgRadioButton.Enabled = false;
             form3.groupNameTextBox.Enabled = false;
-            form3.button1.Enabled = false;
+            form3.searchButton.Enabled = false;
 
             //Populate OUs
             ArrayList ous = new ArrayList();

@@ -44,7 +44,7 @@ namespace RBAC_Manager
             initialName = assignmentNameTextBox.Text;
         }
 
-        void button1_Click(object sender, EventArgs e)
+        void okButton_Click(object sender, EventArgs e)
         {
             cancelled = false;
 
@@ -207,7 +207,7 @@ namespace RBAC_Manager
             }
         }
 
-        void button1_Click_1(object sender, EventArgs e)
+        void searchButton_Click(object sender, EventArgs e)
         {
             Form14 form14 = new Form14();
 

@@ -244,7 +244,7 @@ namespace RBAC_Manager.Tests
                             search.resultListView.Items.Cast<ListViewItem>().Single(i => i.Text == pick[2]).Selected = true;
                             Ui.Click(search, "okButton");
                         });
-                        f.button1.PerformClick();
+                        f.searchButton.PerformClick();
                         Assert.Equal("Databases-" + pick[2], f.assignmentNameTextBox.Text);
                         Ui.Click(f, "okButton");
                     });
