@@ -20,7 +20,7 @@ namespace RBAC_Manager
             this.treeRoles = new System.Windows.Forms.TreeView();
             this.checkedListBoxRoleEntries = new System.Windows.Forms.CheckedListBox();
             this.RolesContextMenu = new System.Windows.Forms.ContextMenuStrip(this.components);
-            this.showRoleEntriesToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.newRoleToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.createAssignmentToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.checkedListBoxRoleEntryParams = new System.Windows.Forms.CheckedListBox();
             this.customRolesContextMenu = new System.Windows.Forms.ContextMenuStrip(this.components);
@@ -35,12 +35,12 @@ namespace RBAC_Manager
             this.exitToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.viewToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.parametersWindowToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
-            this.optionsToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.toolsToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.showRBACEditorLogToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.toolStripSeparator7 = new System.Windows.Forms.ToolStripSeparator();
             this.rSoPForRBACToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.toolStripSeparator6 = new System.Windows.Forms.ToolStripSeparator();
-            this.optionsToolStripMenuItem1 = new System.Windows.Forms.ToolStripMenuItem();
+            this.optionsToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.helpToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.helpToolStripMenuItem1 = new System.Windows.Forms.ToolStripMenuItem();
             this.checkForUpdatesToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
@@ -133,19 +133,19 @@ namespace RBAC_Manager
             // 
             this.RolesContextMenu.ImeMode = System.Windows.Forms.ImeMode.NoControl;
             this.RolesContextMenu.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
-            this.showRoleEntriesToolStripMenuItem,
+            this.newRoleToolStripMenuItem,
             this.createAssignmentToolStripMenuItem});
             this.RolesContextMenu.Name = "RolesContextMenu";
             this.RolesContextMenu.RenderMode = System.Windows.Forms.ToolStripRenderMode.System;
             this.RolesContextMenu.ShowImageMargin = false;
             this.RolesContextMenu.Size = new System.Drawing.Size(166, 48);
             // 
-            // showRoleEntriesToolStripMenuItem
+            // newRoleToolStripMenuItem
             // 
-            this.showRoleEntriesToolStripMenuItem.Name = "showRoleEntriesToolStripMenuItem";
-            this.showRoleEntriesToolStripMenuItem.Size = new System.Drawing.Size(165, 22);
-            this.showRoleEntriesToolStripMenuItem.Text = "New Role From Here";
-            this.showRoleEntriesToolStripMenuItem.Click += new System.EventHandler(this.showRoleEntriesToolStripMenuItem_Click);
+            this.newRoleToolStripMenuItem.Name = "newRoleToolStripMenuItem";
+            this.newRoleToolStripMenuItem.Size = new System.Drawing.Size(165, 22);
+            this.newRoleToolStripMenuItem.Text = "New Role From Here";
+            this.newRoleToolStripMenuItem.Click += new System.EventHandler(this.newRoleToolStripMenuItem_Click);
             // 
             // createAssignmentToolStripMenuItem
             // 
@@ -182,7 +182,7 @@ namespace RBAC_Manager
             this.createAssignment1ToolStripMenuItem.Name = "createAssignment1ToolStripMenuItem";
             this.createAssignment1ToolStripMenuItem.Size = new System.Drawing.Size(165, 22);
             this.createAssignment1ToolStripMenuItem.Text = "New Role Assignment";
-            this.createAssignment1ToolStripMenuItem.Click += new System.EventHandler(this.removeRoleToolStripMenuItem_Click);
+            this.createAssignment1ToolStripMenuItem.Click += new System.EventHandler(this.createAssignment1ToolStripMenuItem_Click);
             // 
             // removeRoleToolStripMenuItem1
             // 
@@ -232,7 +232,7 @@ namespace RBAC_Manager
             this.menuStrip1.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
             this.fileToolStripMenuItem,
             this.viewToolStripMenuItem,
-            this.optionsToolStripMenuItem,
+            this.toolsToolStripMenuItem,
             this.helpToolStripMenuItem,
             this.busyText});
             this.menuStrip1.Location = new System.Drawing.Point(0, 0);
@@ -274,17 +274,17 @@ namespace RBAC_Manager
             this.parametersWindowToolStripMenuItem.Text = "Show Parameters";
             this.parametersWindowToolStripMenuItem.Click += new System.EventHandler(this.parametersWindowToolStripMenuItem_Click);
             // 
-            // optionsToolStripMenuItem
+            // toolsToolStripMenuItem
             // 
-            this.optionsToolStripMenuItem.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
+            this.toolsToolStripMenuItem.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
             this.showRBACEditorLogToolStripMenuItem,
             this.toolStripSeparator7,
             this.rSoPForRBACToolStripMenuItem,
             this.toolStripSeparator6,
-            this.optionsToolStripMenuItem1});
-            this.optionsToolStripMenuItem.Name = "optionsToolStripMenuItem";
-            this.optionsToolStripMenuItem.Size = new System.Drawing.Size(48, 20);
-            this.optionsToolStripMenuItem.Text = "Tools";
+            this.optionsToolStripMenuItem});
+            this.toolsToolStripMenuItem.Name = "toolsToolStripMenuItem";
+            this.toolsToolStripMenuItem.Size = new System.Drawing.Size(48, 20);
+            this.toolsToolStripMenuItem.Text = "Tools";
             // 
             // showRBACEditorLogToolStripMenuItem
             // 
@@ -310,12 +310,12 @@ namespace RBAC_Manager
             this.toolStripSeparator6.Name = "toolStripSeparator6";
             this.toolStripSeparator6.Size = new System.Drawing.Size(206, 6);
             // 
-            // optionsToolStripMenuItem1
+            // optionsToolStripMenuItem
             // 
-            this.optionsToolStripMenuItem1.Name = "optionsToolStripMenuItem1";
-            this.optionsToolStripMenuItem1.Size = new System.Drawing.Size(209, 22);
-            this.optionsToolStripMenuItem1.Text = "Options";
-            this.optionsToolStripMenuItem1.Click += new System.EventHandler(this.optionsToolStripMenuItem1_Click);
+            this.optionsToolStripMenuItem.Name = "optionsToolStripMenuItem";
+            this.optionsToolStripMenuItem.Size = new System.Drawing.Size(209, 22);
+            this.optionsToolStripMenuItem.Text = "Options";
+            this.optionsToolStripMenuItem.Click += new System.EventHandler(this.optionsToolStripMenuItem_Click);
             // 
             // helpToolStripMenuItem
             // 
@@ -749,7 +749,7 @@ namespace RBAC_Manager
         private System.Windows.Forms.TreeView treeRoles;
         private System.Windows.Forms.CheckedListBox checkedListBoxRoleEntries;
         private System.Windows.Forms.ContextMenuStrip RolesContextMenu;
-        private System.Windows.Forms.ToolStripMenuItem showRoleEntriesToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem newRoleToolStripMenuItem;
         private System.Windows.Forms.CheckedListBox checkedListBoxRoleEntryParams;
         private System.Windows.Forms.ContextMenuStrip customRolesContextMenu;
         private System.Windows.Forms.ToolStripMenuItem createAssignment1ToolStripMenuItem;
@@ -760,7 +760,7 @@ namespace RBAC_Manager
         private System.Windows.Forms.MenuStrip menuStrip1;
         private System.Windows.Forms.ToolStripMenuItem fileToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem exitToolStripMenuItem;
-        private System.Windows.Forms.ToolStripMenuItem optionsToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem toolsToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem helpToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem aboutToolStripMenuItem;
         private System.Windows.Forms.ContextMenuStrip topRolesContextMenu;
@@ -806,7 +806,7 @@ namespace RBAC_Manager
         private System.Windows.Forms.ToolStripMenuItem removeManagementScopeToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem setManagementScopeToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem setToolStripMenuItem;
-        private System.Windows.Forms.ToolStripMenuItem optionsToolStripMenuItem1;
+        private System.Windows.Forms.ToolStripMenuItem optionsToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem rSoPForRBACToolStripMenuItem;
         private System.Windows.Forms.ToolStripTextBox busyText;
         private System.Windows.Forms.ToolStripMenuItem checkForUpdatesToolStripMenuItem;

@@ -1005,7 +1005,7 @@ namespace RBAC_Manager
         }
         
         //Create new role
-        private void showRoleEntriesToolStripMenuItem_Click(object sender, EventArgs e)
+        private void newRoleToolStripMenuItem_Click(object sender, EventArgs e)
         {
             Form2 Form2 = new Form2();
             Form2.ShowDialog();
@@ -1202,7 +1202,7 @@ namespace RBAC_Manager
         }
 
         //Create Assignment
-        private void removeRoleToolStripMenuItem_Click(object sender, EventArgs e)
+        private void createAssignment1ToolStripMenuItem_Click(object sender, EventArgs e)
         {
             newAssignment();
         }
@@ -2644,7 +2644,7 @@ namespace RBAC_Manager
             }
         }
 
-        private void optionsToolStripMenuItem1_Click(object sender, EventArgs e)
+        private void optionsToolStripMenuItem_Click(object sender, EventArgs e)
         {
             if (exchangeServerList.Count == 0)
             {

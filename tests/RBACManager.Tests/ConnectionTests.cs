@@ -121,7 +121,7 @@ namespace RBAC_Manager.Tests
                     Ui.Get<ComboBox>(f, "dcComboBox").SelectedItem = "DC02.contoso.com";
                     Ui.Click(f, "okButton");
                 });
-                ui.Call("optionsToolStripMenuItem1_Click");
+                ui.Call("optionsToolStripMenuItem_Click");
                 Assert.Equal("DC02.contoso.com", Settings["DomainController"].Value);
                 Assert.Equal("EX01", ui.Get<string>("remoteServer"));
                 ui.Show("buttonScopes");
@@ -147,7 +147,7 @@ namespace RBAC_Manager.Tests
                     Ui.Get<ComboBox>(f, "dcComboBox").Text = "DC09.contoso.com";
                     Ui.Click(f, "okButton");
                 });
-                ui.Call("optionsToolStripMenuItem1_Click");
+                ui.Call("optionsToolStripMenuItem_Click");
                 Assert.Equal("False", Settings["LoggingEnabled"].Value);
                 long logged = new FileInfo("\\RBACManager.log").Length;
                 ui.Show("buttonAssignment");

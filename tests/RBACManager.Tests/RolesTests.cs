@@ -21,7 +21,7 @@ namespace RBAC_Manager.Tests
                     ui.Call("newRoleFromHereToolStripMenuItem_Click");
                     break;
                 default:
-                    ui.Call("showRoleEntriesToolStripMenuItem_Click");
+                    ui.Call("newRoleToolStripMenuItem_Click");
                     break;
             }
         }
