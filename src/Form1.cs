@@ -518,7 +518,7 @@ namespace RBAC_Manager
         }
 
         //Shows the assignments for a selected role
-        private void showAssingments()
+        private void showAssignments()
         {
             treeAssignments.Nodes.Clear();
             parametersWindowToolStripMenuItem.Enabled = false;
@@ -737,7 +737,7 @@ namespace RBAC_Manager
                     {
                         if (selectedRole != "MANAGEMENT ROLES" && buttonManagementRole.Checked)
                         {
-                            showAssingments();
+                            showAssignments();
                             showRoleEntries();
                         }
                         if (selectedRole != "ROLE ASSIGNMENT POLICIES" && buttonAssignment.Checked)
@@ -840,7 +840,7 @@ namespace RBAC_Manager
                     {
                         if (selectedRole != "MANAGEMENT ROLES" && buttonManagementRole.Checked) //management roles
                         {
-                            showAssingments();
+                            showAssignments();
                             showRoleEntries();
                         }
                         else if (selectedRole != "ROLE ASSIGNMENT POLICIES" && buttonAssignment.Checked)//policies
@@ -1277,7 +1277,7 @@ namespace RBAC_Manager
                 resultOfRemoteCmdlet(removeAssignmentCommand);
                 if (buttonManagementRole.Checked)
                 {
-                    showAssingments();
+                    showAssignments();
                 }
                 if (buttonAssignment.Checked)
                 {
@@ -1478,7 +1478,7 @@ namespace RBAC_Manager
                     addAssignment = addAssignment + " -RecipientRelativeWriteScope \"" + psEscape(form3.RecipientRelativeWriteScope) + "\"";
                 }
                 resultOfRemoteCmdlet(addAssignment);
-                showAssingments();
+                showAssignments();
             }
         }
 
@@ -1828,14 +1828,14 @@ namespace RBAC_Manager
             }
 
             string cmd2 = "Get-ManagementRoleAssignment -RoleAssigneeType SecurityGroup";
-            Collection<PSObject> Secuirty_Roles = resultOfRemoteCmdlet(cmd2);
+            Collection<PSObject> Security_Roles = resultOfRemoteCmdlet(cmd2);
 
-            if (Secuirty_Roles.Count > 0)
+            if (Security_Roles.Count > 0)
             {
                 ArrayList stuff1 = new ArrayList();
                 ArrayList stuff2 = new ArrayList();
 
-                foreach (PSObject co in Secuirty_Roles)
+                foreach (PSObject co in Security_Roles)
                 {
                     stuff1.Add(co.Properties["RoleAssigneeName"].Value.ToString());
                 }
@@ -2289,15 +2289,15 @@ namespace RBAC_Manager
             {
                 if (!form9.recipientRootCheckBox.Checked && form9.restrictionchoice != "ServerList")
                 {
-                    newmanScopeCommand = "New-ManagementScope -Name \"" + psEscape(form9.scopeNameTextBox.Text) + "\" -" + form9.restrictionchoice + " \" " + psEscape(form9.resrictionFilterTextBox.Text.Replace("'", "\"")) + " \"";
+                    newmanScopeCommand = "New-ManagementScope -Name \"" + psEscape(form9.scopeNameTextBox.Text) + "\" -" + form9.restrictionchoice + " \" " + psEscape(form9.restrictionFilterTextBox.Text.Replace("'", "\"")) + " \"";
                 }
                 if (!form9.recipientRootCheckBox.Checked && form9.restrictionchoice == "ServerList")
                 {
-                    newmanScopeCommand = "New-ManagementScope -Name \"" + psEscape(form9.scopeNameTextBox.Text) + "\" -ServerList " + psList(form9.resrictionFilterTextBox.Text.Replace("'", "\""));
+                    newmanScopeCommand = "New-ManagementScope -Name \"" + psEscape(form9.scopeNameTextBox.Text) + "\" -ServerList " + psList(form9.restrictionFilterTextBox.Text.Replace("'", "\""));
                 }
                 if (form9.recipientRootCheckBox.Checked)
                 {
-                    newmanScopeCommand = "New-ManagementScope -Name \"" + psEscape(form9.scopeNameTextBox.Text) + "\" -RecipientRestrictionFilter \" " + psEscape(form9.resrictionFilterTextBox.Text.Replace("'", "\"")) + " \" -RecipientRoot \"" + psEscape(form9.orgUnitChoice) + "\"";
+                    newmanScopeCommand = "New-ManagementScope -Name \"" + psEscape(form9.scopeNameTextBox.Text) + "\" -RecipientRestrictionFilter \" " + psEscape(form9.restrictionFilterTextBox.Text.Replace("'", "\"")) + " \" -RecipientRoot \"" + psEscape(form9.orgUnitChoice) + "\"";
                 }
                 if (form9.exclusiveCheckBox.Checked)
                 {
@@ -2376,7 +2376,7 @@ namespace RBAC_Manager
                 if (manscopeResult.Properties["ScopeRestrictionType"].Value.ToString() == "RecipientScope")
                 {
                     form9.restrictionFilterComboBox.Text = "RecipientRestrictionFilter";
-                    form9.resrictionFilterTextBox.Text = manscopeResult.Properties["RecipientFilter"].Value.ToString();
+                    form9.restrictionFilterTextBox.Text = manscopeResult.Properties["RecipientFilter"].Value.ToString();
                     if (manscopeResult.Properties["RecipientRoot"].Value != null)
                     {
                         form9.orgUnitComboBox.Text = manscopeResult.Properties["RecipientRoot"].Value.ToString();
@@ -2388,17 +2388,17 @@ namespace RBAC_Manager
                     {
                         string serverList = "";
                         form9.restrictionFilterComboBox.Text = "ServerList";
-                        string serverListFilter = form9.resrictionFilterTextBox.Text = manscopeResult.Properties["ServerFilter"].Value.ToString();
+                        string serverListFilter = form9.restrictionFilterTextBox.Text = manscopeResult.Properties["ServerFilter"].Value.ToString();
                         if (!serverListFilter.Contains("-or"))
                         {
                             serverList = serverListFilter.Substring((serverListFilter.IndexOf("CN=") + 3), (serverListFilter.IndexOf(",") - serverListFilter.IndexOf("CN=") - 3));
                         }
-                        form9.resrictionFilterTextBox.Text = serverList;
+                        form9.restrictionFilterTextBox.Text = serverList;
                     }
                     else
                     {
                         form9.restrictionFilterComboBox.Text = "ServerRestrictionFilter";
-                        form9.resrictionFilterTextBox.Text = manscopeResult.Properties["ServerFilter"].Value.ToString();
+                        form9.restrictionFilterTextBox.Text = manscopeResult.Properties["ServerFilter"].Value.ToString();
                     }
                 }
                 if (manscopeResult.Properties["Exclusive"].Value.ToString() == "True")
@@ -2420,15 +2420,15 @@ namespace RBAC_Manager
             {
                 if (!form9.recipientRootCheckBox.Checked && form9.restrictionchoice != "ServerList")
                 {
-                    newmanScopeCommand = "Set-ManagementScope -Identity \"" + psEscape(selectedRole) + "\" -Name \"" + psEscape(form9.scopeNameTextBox.Text) + "\" -" + form9.restrictionchoice + " \" " + psEscape(form9.resrictionFilterTextBox.Text.Replace("'", "\"")) + " \"";
+                    newmanScopeCommand = "Set-ManagementScope -Identity \"" + psEscape(selectedRole) + "\" -Name \"" + psEscape(form9.scopeNameTextBox.Text) + "\" -" + form9.restrictionchoice + " \" " + psEscape(form9.restrictionFilterTextBox.Text.Replace("'", "\"")) + " \"";
                 }
                 if (!form9.recipientRootCheckBox.Checked && form9.restrictionchoice == "ServerList")
                 {
-                    newmanScopeCommand = "Set-ManagementScope -Identity \"" + psEscape(selectedRole) + "\" -Name \"" + psEscape(form9.scopeNameTextBox.Text) + "\" -ServerList " + psList(form9.resrictionFilterTextBox.Text);
+                    newmanScopeCommand = "Set-ManagementScope -Identity \"" + psEscape(selectedRole) + "\" -Name \"" + psEscape(form9.scopeNameTextBox.Text) + "\" -ServerList " + psList(form9.restrictionFilterTextBox.Text);
                 }
                 if (form9.recipientRootCheckBox.Checked)
                 {
-                    newmanScopeCommand = "Set-ManagementScope -Identity \"" + psEscape(selectedRole) + "\" -Name \"" + psEscape(form9.scopeNameTextBox.Text) + "\" -RecipientRestrictionFilter \" " + psEscape(form9.resrictionFilterTextBox.Text.Replace("'", "\"")) + " \" -RecipientRoot \"" + psEscape(form9.orgUnitChoice) + "\"";
+                    newmanScopeCommand = "Set-ManagementScope -Identity \"" + psEscape(selectedRole) + "\" -Name \"" + psEscape(form9.scopeNameTextBox.Text) + "\" -RecipientRestrictionFilter \" " + psEscape(form9.restrictionFilterTextBox.Text.Replace("'", "\"")) + " \" -RecipientRoot \"" + psEscape(form9.orgUnitChoice) + "\"";
                 }
                 resultOfRemoteCmdlet(newmanScopeCommand);
                 showManScopes();
@@ -2631,7 +2631,7 @@ namespace RBAC_Manager
                 resultOfRemoteCmdlet(set);
                 if (buttonManagementRole.Checked)
                 {
-                    showAssingments();
+                    showAssignments();
                 }
                 if (buttonAssignment.Checked)
                 {

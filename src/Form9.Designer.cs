@@ -20,7 +20,7 @@ namespace RBAC_Manager
             this.label2 = new System.Windows.Forms.Label();
             this.restrictionFilterComboBox = new System.Windows.Forms.ComboBox();
             this.label3 = new System.Windows.Forms.Label();
-            this.resrictionFilterTextBox = new System.Windows.Forms.TextBox();
+            this.restrictionFilterTextBox = new System.Windows.Forms.TextBox();
             this.recipientRootCheckBox = new System.Windows.Forms.CheckBox();
             this.orgUnitComboBox = new System.Windows.Forms.ComboBox();
             this.exclusiveCheckBox = new System.Windows.Forms.CheckBox();
@@ -77,12 +77,12 @@ namespace RBAC_Manager
             this.label3.TabIndex = 11;
             this.label3.Text = "Filter (or comma separated list of server names)";
             // 
-            // resrictionFilterTextBox
+            // restrictionFilterTextBox
             // 
-            this.resrictionFilterTextBox.Location = new System.Drawing.Point(15, 129);
-            this.resrictionFilterTextBox.Name = "resrictionFilterTextBox";
-            this.resrictionFilterTextBox.Size = new System.Drawing.Size(390, 20);
-            this.resrictionFilterTextBox.TabIndex = 2;
+            this.restrictionFilterTextBox.Location = new System.Drawing.Point(15, 129);
+            this.restrictionFilterTextBox.Name = "restrictionFilterTextBox";
+            this.restrictionFilterTextBox.Size = new System.Drawing.Size(390, 20);
+            this.restrictionFilterTextBox.TabIndex = 2;
             // 
             // recipientRootCheckBox
             // 
@@ -147,7 +147,7 @@ namespace RBAC_Manager
             this.Controls.Add(this.exclusiveCheckBox);
             this.Controls.Add(this.orgUnitComboBox);
             this.Controls.Add(this.recipientRootCheckBox);
-            this.Controls.Add(this.resrictionFilterTextBox);
+            this.Controls.Add(this.restrictionFilterTextBox);
             this.Controls.Add(this.label3);
             this.Controls.Add(this.restrictionFilterComboBox);
             this.Controls.Add(this.label2);
@@ -169,7 +169,7 @@ namespace RBAC_Manager
         private System.Windows.Forms.Label label2;
         public System.Windows.Forms.ComboBox restrictionFilterComboBox;
         private System.Windows.Forms.Label label3;
-        public System.Windows.Forms.TextBox resrictionFilterTextBox;
+        public System.Windows.Forms.TextBox restrictionFilterTextBox;
         public System.Windows.Forms.CheckBox recipientRootCheckBox;
         public System.Windows.Forms.ComboBox orgUnitComboBox;
         public System.Windows.Forms.CheckBox exclusiveCheckBox;

@@ -54,7 +54,7 @@ namespace RBAC_Manager
 
                 if (!form19.cancelled)
                 {
-                    resrictionFilterTextBox.Text = form19.opathTextBox.Text;
+                    restrictionFilterTextBox.Text = form19.opathTextBox.Text;
                 }
                 form19.Dispose();
             }

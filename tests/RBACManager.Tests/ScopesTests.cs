@@ -17,7 +17,7 @@ namespace RBAC_Manager.Tests
                 f.restrictionFilterComboBox.SelectedItem = kind;
                 if (filter != null)
                 {
-                    f.resrictionFilterTextBox.Text = filter;
+                    f.restrictionFilterTextBox.Text = filter;
                 }
                 more?.Invoke(f);
                 Ui.Click(f, "okButton");
@@ -94,9 +94,9 @@ namespace RBAC_Manager.Tests
                     Assert.Equal("Temporary Scope", f.scopeNameTextBox.Text);
                     Assert.Equal("RecipientRestrictionFilter", f.restrictionFilterComboBox.Text);
                     Assert.False(f.restrictionFilterComboBox.Enabled);
-                    Assert.Equal("Department -eq \"IT\"", f.resrictionFilterTextBox.Text);
+                    Assert.Equal("Department -eq \"IT\"", f.restrictionFilterTextBox.Text);
                     f.scopeNameTextBox.Text = "Portland IT";
-                    f.resrictionFilterTextBox.Text = "Department -eq 'IT' -and City -eq 'Portland'";
+                    f.restrictionFilterTextBox.Text = "Department -eq 'IT' -and City -eq 'Portland'";
                     Ui.Click(f, "okButton");
                 });
                 ui.Call("setManagementScopeToolStripMenuItem_Click");
@@ -108,7 +108,7 @@ namespace RBAC_Manager.Tests
                 ui.Expect<Form9>(f =>
                 {
                     Assert.Equal("ServerList", f.restrictionFilterComboBox.Text);
-                    Assert.Equal("EX02", f.resrictionFilterTextBox.Text);
+                    Assert.Equal("EX02", f.restrictionFilterTextBox.Text);
                     Assert.True(f.exclusiveCheckBox.Checked);
                     Ui.Click(f, "cancelButton");
                 });
