@@ -1818,9 +1818,9 @@ namespace RBAC_Manager
             Collection<PSObject> Role_Groups = resultOfRemoteCmdlet(cmd);
             
             int rolesNodes = 1;
-            foreach (PSObject command in Role_Groups)
+            foreach (PSObject roleGroup in Role_Groups)
             {
-                treeRoles.Nodes.Add(command.Properties["Name"].Value.ToString());
+                treeRoles.Nodes.Add(roleGroup.Properties["Name"].Value.ToString());
                 treeRoles.Nodes[rolesNodes].Tag = "RoleGroup";
                 treeRoles.Nodes[rolesNodes].ForeColor = System.Drawing.Color.Green;
 
@@ -1832,28 +1832,28 @@ namespace RBAC_Manager
 
             if (Security_Roles.Count > 0)
             {
-                ArrayList stuff1 = new ArrayList();
-                ArrayList stuff2 = new ArrayList();
+                ArrayList assigneeNames = new ArrayList();
+                ArrayList uniqueAssigneeNames = new ArrayList();
 
-                foreach (PSObject co in Security_Roles)
+                foreach (PSObject assignment in Security_Roles)
                 {
-                    stuff1.Add(co.Properties["RoleAssigneeName"].Value.ToString());
+                    assigneeNames.Add(assignment.Properties["RoleAssigneeName"].Value.ToString());
                 }
-                stuff1.Sort();
-                foreach (string str in stuff1)
+                assigneeNames.Sort();
+                foreach (string str in assigneeNames)
                 {
-                    if (!stuff2.Contains(str))
+                    if (!uniqueAssigneeNames.Contains(str))
                     {
-                        stuff2.Add(str);
+                        uniqueAssigneeNames.Add(str);
                     }
                 }
                 treeRoles.Nodes.Add("SECURITY GROUPS");
                 treeRoles.Nodes[rolesNodes].Tag = "unknown";
                 rolesNodes++;
 
-                foreach (string command in stuff2)
+                foreach (string assigneeName in uniqueAssigneeNames)
                 {
-                    treeRoles.Nodes.Add(command);
+                    treeRoles.Nodes.Add(assigneeName);
                     treeRoles.Nodes[rolesNodes].Tag = "SecurityGroup";
                     treeRoles.Nodes[rolesNodes].ForeColor = System.Drawing.Color.Blue;
 
@@ -1866,19 +1866,19 @@ namespace RBAC_Manager
 
             if (User_Roles.Count > 0)
             {
-                ArrayList stuff1 = new ArrayList();
-                ArrayList stuff2 = new ArrayList();
+                ArrayList assigneeNames = new ArrayList();
+                ArrayList uniqueAssigneeNames = new ArrayList();
 
-                foreach (PSObject co in User_Roles)
+                foreach (PSObject assignment in User_Roles)
                 {
-                    stuff1.Add(co.Properties["RoleAssigneeName"].Value.ToString());
+                    assigneeNames.Add(assignment.Properties["RoleAssigneeName"].Value.ToString());
                 }
-                stuff1.Sort();
-                foreach (string str in stuff1)
+                assigneeNames.Sort();
+                foreach (string str in assigneeNames)
                 {
-                    if (!stuff2.Contains(str))
+                    if (!uniqueAssigneeNames.Contains(str))
                     {
-                        stuff2.Add(str);
+                        uniqueAssigneeNames.Add(str);
                     }
                 }
 
@@ -1886,9 +1886,9 @@ namespace RBAC_Manager
                 treeRoles.Nodes[rolesNodes].Tag = "unknown";
                 rolesNodes++;
 
-                foreach (string command in stuff2)
+                foreach (string assigneeName in uniqueAssigneeNames)
                 {
-                    treeRoles.Nodes.Add(command);
+                    treeRoles.Nodes.Add(assigneeName);
                     treeRoles.Nodes[rolesNodes].Tag = "User";
                     treeRoles.Nodes[rolesNodes].ForeColor = System.Drawing.Color.Blue;
                     rolesNodes++;
@@ -2003,11 +2003,11 @@ namespace RBAC_Manager
                 checkedListBoxRoleEntryParams.SetItemCheckState(0, CheckState.Indeterminate);
                 int checkedListBoxRoleEntriesParamsCount = 1;
 
-                string checkedListBoxRoleEntriesParamsCommand = "Get-Group -Identity \"" + psEscape(selectedRole) + "\"";
-                Collection<PSObject> checkedListBoxRoleEntriesParams = resultOfRemoteCmdlet(checkedListBoxRoleEntriesParamsCommand);
-                foreach (PSObject checkedListBoxRoleEntriesParam in checkedListBoxRoleEntriesParams)
+                string groupCommand = "Get-Group -Identity \"" + psEscape(selectedRole) + "\"";
+                Collection<PSObject> groups = resultOfRemoteCmdlet(groupCommand);
+                foreach (PSObject group in groups)
                 {
-                    string members = checkedListBoxRoleEntriesParam.Properties["Members"].Value.ToString();
+                    string members = group.Properties["Members"].Value.ToString();
                     if (members != "")
                     {
                         ArrayList memArray = new ArrayList();
