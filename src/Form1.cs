@@ -1049,7 +1049,7 @@ namespace RBAC_Manager
             if (selectedMgmtRoleType == "Role" || e.Index == 0 || buttonScopes.Checked)
             {
                 checkedListBoxRoleEntryParams.Items.Clear();
-                if (e.NewValue == 0 || e.NewValue == CheckState.Checked)
+                if (e.NewValue == CheckState.Unchecked || e.NewValue == CheckState.Checked)
                 {
                     e.NewValue = CheckState.Indeterminate;
                 }
@@ -1057,7 +1057,7 @@ namespace RBAC_Manager
             //if a regular management role or a custom management role
             else
             {
-                if(e.NewValue == 0 && !showRoleEntriesWorking && buttonManagementRole.Checked)
+                if(e.NewValue == CheckState.Unchecked && !showRoleEntriesWorking && buttonManagementRole.Checked)
                 {
                     if (thingsToAdd.Contains(selectedRoleEntry))
                     {
@@ -1081,7 +1081,7 @@ namespace RBAC_Manager
                 }
 
                 //if there's an unchecked role entry on role assignment screen
-                if (e.NewValue == 0 && !showRoleEntriesWorking && buttonAssignment.Checked)
+                if (e.NewValue == CheckState.Unchecked && !showRoleEntriesWorking && buttonAssignment.Checked)
                 {
                     string removeAssignmentCommand = "Get-ManagementRoleAssignment -RoleAssignee \"" + psEscape(selectedRole) + "\" -Role \"" + psEscape(selectedRoleEntry) + "\" | Remove-ManagementRoleAssignment -Confirm:$false";
                     resultOfRemoteCmdlet(removeAssignmentCommand);
@@ -1110,7 +1110,7 @@ namespace RBAC_Manager
                     showGroupAssignments();
                 }
                 //if there's an unchecked role entry on the role group screen
-                if (e.NewValue == 0 && !showRoleEntriesWorking && buttonRoles.Checked)
+                if (e.NewValue == CheckState.Unchecked && !showRoleEntriesWorking && buttonRoles.Checked)
                 {
                     string removeSingleRoleAssignmentCommand = "Get-ManagementRoleAssignment -RoleAssignee \"" + psEscape(selectedRole) + "\" -Role \"" + psEscape(selectedRoleEntry) + "\" | Remove-ManagementRoleAssignment -Confirm:$false";
                     resultOfRemoteCmdlet(removeSingleRoleAssignmentCommand);
@@ -1137,7 +1137,7 @@ namespace RBAC_Manager
             {
                 if (selectedMgmtRoleType == "Role" || selectedMgmtRoleType == "SecurityGroup" || buttonAssignment.Checked)
                 {
-                    if (e.NewValue == 0 || e.NewValue == CheckState.Checked)
+                    if (e.NewValue == CheckState.Unchecked || e.NewValue == CheckState.Checked)
                     {
                         e.NewValue = CheckState.Indeterminate;
                     }
@@ -1147,7 +1147,7 @@ namespace RBAC_Manager
                     if (selectedMgmtRoleType == "UnScoped")
                     {
                         //remove role entry parameter
-                        if (e.NewValue == 0)
+                        if (e.NewValue == CheckState.Unchecked)
                         {
                             string removeRoleEntryParameterCommandUS = "Set-ManagementRoleEntry -Identity \"" + psEscape(selectedRole) + "\\" + psEscape(selectedRoleEntry) + "\" -Parameters \"" + psEscape(selectedRoleEntryParameter) + "\" -RemoveParameter -Confirm:$false -UnScopedTopLevel";
                             resultOfRemoteCmdlet(removeRoleEntryParameterCommandUS);
@@ -1156,7 +1156,7 @@ namespace RBAC_Manager
                     else
                     {
                         //remove role entry parameter
-                        if (e.NewValue == 0 && buttonManagementRole.Checked)
+                        if (e.NewValue == CheckState.Unchecked && buttonManagementRole.Checked)
                         {
                             string removeRoleEntryParameterCommand = "Set-ManagementRoleEntry -Identity \"" + psEscape(selectedRole) + "\\" + psEscape(selectedRoleEntry) + "\" -Parameters \"" + psEscape(selectedRoleEntryParameter) + "\" -RemoveParameter -Confirm:$false";
                             resultOfRemoteCmdlet(removeRoleEntryParameterCommand);
@@ -1170,7 +1170,7 @@ namespace RBAC_Manager
                         }
 
                         //Remove user from Role Group
-                        if (e.NewValue == 0 && buttonRoles.Checked && selectedMgmtRoleType == "RoleGroup")
+                        if (e.NewValue == CheckState.Unchecked && buttonRoles.Checked && selectedMgmtRoleType == "RoleGroup")
                         {
                             DialogResult result = MessageBox.Show("Are you sure you want to perform this action?", "Removing the user " + selectedRoleEntryParameter, MessageBoxButtons.YesNo, MessageBoxIcon.Warning);
                             if (result == DialogResult.Yes)
@@ -1178,7 +1178,7 @@ namespace RBAC_Manager
                                 string removeMemberCommand = "Remove-RoleGroupMember -Identity \"" + psEscape(selectedRole) + "\" -Member \"" + psEscape(selectedRoleEntryParameter) + "\" -BypassSecurityGroupManagerCheck -Confirm:$false";
                                 resultOfRemoteCmdlet(removeMemberCommand);
                                 BeginInvoke(new MethodInvoker(showGroupMembers));
-                                if (e.NewValue == 0)
+                                if (e.NewValue == CheckState.Unchecked)
                                 {
                                     e.NewValue = CheckState.Checked;
                                 }
